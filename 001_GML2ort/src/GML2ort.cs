@@ -2148,7 +2148,7 @@ namespace GML2ort
             // GML2ort
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 23F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(669, 490);
             this.Controls.Add(this.toolStrip);
             this.Controls.Add(this.picGML);

@@ -131,10 +131,9 @@ namespace OpenRTM
         private void nudNdivAntenna_ValueChanged(object sender, System.EventArgs e)
         {
             int i = iPlotAntenna;
-            int n = cboAntennaType[i].SelectedIndex;
             // Only computed types are rebuilt on a division change. A file pattern keeps its own
-            // grid size.
-            if (i >= 0 && n < 3) {
+            // grid size. Before any plot (i = -1) there is nothing to rebuild.
+            if (i >= 0 && cboAntennaType[i].SelectedIndex < 3) {
                 Ntheta = (int)nudNdivAntenna.Value;
                 Nphi   = 2*Ntheta;
                 Rantenna = new double[Ntheta+1, Nphi+1];

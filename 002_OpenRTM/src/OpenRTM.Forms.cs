@@ -206,7 +206,7 @@ namespace OpenRTM
                         contextMenuStrip.Show(picMap, new Point(e.X, e.Y));
                     }
                 }
-                else if (rbnTarget4.Checked && NRx0d < MaxRx0d)
+                else if (rbnTarget4.Checked && NRx1d < MaxRx1d)
                 {
                     if (e.Button == MouseButtons.Left)
                     {
@@ -237,7 +237,7 @@ namespace OpenRTM
                         contextMenuStrip.Show(picMap, new Point(e.X, e.Y));
                     }
                 }
-                else if (rbnTarget5.Checked && NRx1d < MaxRx1d)
+                else if (rbnTarget5.Checked && NRx2d < MaxRx2d)
                 {
                     if (e.Button == MouseButtons.Left)
                     {

@@ -58,12 +58,122 @@ namespace OpenRTM
         private Button btnEditAll;
         private Button btnGeom3d;
 
-        private int MaxPillar;
-        private int MaxPolygon;
-        private int MaxTx;
-        private int MaxRx0d;
-        private int MaxRx1d;
-        private int MaxRx2d;
+        private int MaxPillar = 10000;
+        private int MaxPolygon = 10000;
+        private int MaxTx = 1000;
+        private int MaxRx0d = 1000;
+        private int MaxRx1d = 1000;
+        private int MaxRx2d = 10000;
+
+        // 最大数と設定 (初期値は frmOption の各 Minimum)
+        private int MaxMaterial = 10;
+        private int MaxAntenna = 10;
+        private int MaxMaterialAngle = 1000;
+        private int MaxVertex = 100;
+        private int iResolution = 2;
+        private int NearPixel = 10;
+        private int PointSize = 10;
+        private int nThread = 8;
+        private bool bClose = false;
+        private readonly double[] dResolution = { 10, 5, 1, 0.5, 0.1, 0.05, 0.01 };   // cboResolution の順 [m]
+        private readonly string pathIni = Application.StartupPath + Path.DirectorySeparatorChar + "OpenRTM.ini";
+        private readonly string strURL = Application.StartupPath + Path.DirectorySeparatorChar + "README.md";
+
+        // 形状データ
+        private Pillar_t[] Pillar;
+        private Polygon_t[] Polygon;
+        private Tx_t[] Tx;
+        private Rx0d_t[] Rx0d;
+        private Rx1d_t[] Rx1d;
+        private Rx2d_t[] Rx2d;
+        private int NPillar, NPolygon, NTx, NRx0d, NRx1d, NRx2d;
+        private int iTarget, iDataid;
+        private int nClicked;
+        private double[] PolygonX, PolygonY;
+
+        // 表示
+        private double dScale = 1;
+        private double Xleft, Ybottom;
+        private double Xold, Yold;
+        private bool bDrag;
+
+        // アンテナパターン
+        private int Ntheta, Nphi;
+        private double[,] Rantenna, Xantenna, Yantenna;
+        private double[] Xaxis = new double[4];
+        private double[] Yaxis = new double[4];
+        private double Theta, Phi;
+        private int iPlotAntenna = -1;
+
+        // 反射・透過係数
+        private int NAngle;
+        private double[] Angle;
+        private Complex[][] Ref, Trs;
+        private bool bDrawR, bDrawT;
+
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new OpenRTM());
+        }
+
+        public OpenRTM()
+        {
+            InitializeComponent();
+            readIni();
+
+            Pillar = new Pillar_t[MaxPillar];
+            Polygon = new Polygon_t[MaxPolygon];
+            Tx = new Tx_t[MaxTx];
+            Rx0d = new Rx0d_t[MaxRx0d];
+            Rx1d = new Rx1d_t[MaxRx1d];
+            Rx2d = new Rx2d_t[MaxRx2d];
+            PolygonX = new double[MaxVertex];
+            PolygonY = new double[MaxVertex];
+
+            chkMaterialNo = new CheckBox[MaxMaterial];
+            cboMaterialType = new ComboBox[MaxMaterial];
+            txtEpsr = new TextBox[MaxMaterial];
+            txtSigma = new TextBox[MaxMaterial];
+            txtThick = new TextBox[MaxMaterial];
+            txtMaterialFile = new TextBox[MaxMaterial];
+            txtMaterialComment = new TextBox[MaxMaterial];
+            btnMaterialFile = new Button[MaxMaterial];
+            btnMaterialPlot = new Button[MaxMaterial];
+            chkAntennaNo = new CheckBox[MaxAntenna];
+            cboAntennaType = new ComboBox[MaxAntenna];
+            cboPol = new ComboBox[MaxAntenna];
+            txtTheta = new TextBox[MaxAntenna];
+            txtPhi = new TextBox[MaxAntenna];
+            txtBw = new TextBox[MaxAntenna];
+            txtBwTheta = new TextBox[MaxAntenna];
+            txtBwPhi = new TextBox[MaxAntenna];
+            txtAntennaFile = new TextBox[MaxAntenna];
+            txtAntennaComment = new TextBox[MaxAntenna];
+            btnAntennaFile = new Button[MaxAntenna];
+            btnAntennaPlot = new Button[MaxAntenna];
+
+            setDesign();
+            initialize();
+            tssResolution.Text = dResolution[iResolution].ToString() + "m/div";
+            initializeScale();
+        }
+
+        private void OpenRTM_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (WindowState == FormWindowState.Minimized)
+            {
+                WindowState = FormWindowState.Normal;
+            }
+            writeIni();
+        }
+
+        private void mnuExit_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
 
         private void setDesign()
         {
@@ -320,7 +430,7 @@ namespace OpenRTM
                 }
                 else if (Path.GetExtension(pathFile).ToLower() == ".rtm")
                 {
-                    readFile_EEM(pathFile);
+                    readFile_ZENTEDOR(pathFile);
                 }
 
                 // These steps run even when no reader ran. Save is then enabled with pathFile
