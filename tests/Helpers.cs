@@ -77,6 +77,7 @@ namespace Tests
             string dir = Path.Combine(Path.GetDirectoryName(typeof(Form_).Assembly.Location), "work");
             if (Directory.Exists(dir)) Directory.Delete(dir, true);
             Directory.CreateDirectory(dir);
+            File.Delete(Path.Combine(Path.GetDirectoryName(dir), "OpenRTM.ini"));
             Environment.CurrentDirectory = dir;
             return dir;
         }
