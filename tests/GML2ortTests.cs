@@ -34,7 +34,7 @@ namespace Tests
             return path;
         }
 
-        static string Plateau(string dir)
+        internal static string Plateau(string dir)
         {
             string ring(double h) => $"35.01 135.01 {h} 35.0101 135.01 {h} 35.0101 135.0101 {h} 35.01 135.0101 {h} 35.01 135.01 {h}";
             string surface(double h) => "<gml:surfaceMember><gml:Polygon><gml:exterior><gml:LinearRing><gml:posList>" + ring(h) + "</gml:posList></gml:LinearRing></gml:exterior></gml:Polygon></gml:surfaceMember>";

@@ -91,6 +91,9 @@ end
                 Assert.Contains(line.Trim(), first);
             Assert.Contains("frequency = 2.4e", first);
             Assert.Equal(first, Save(Load(dir, first), dir, "b.ort"));
+            OpenRTM.OpenRTM other = null;
+            Assert.Equal("readFile\n", Form_.Answer(DialogResult.OK, () => other = Load(dir, "GML2ort 1 0\npillar = 1 0 10 0 0 10 0 10 10\nend\n")));
+            Assert.Equal(0, other.Get<int>("NPillar"));
         }
 
         [Fact]
