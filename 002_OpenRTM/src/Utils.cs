@@ -89,12 +89,18 @@ namespace OpenRTM
         /// </summary>
         public static void Fresnel(double epsr, double sigma, double angleDeg, double f, ref Complex[] R)
         {
-            Complex ec = new Complex(epsr, -sigma / (2 * Math.PI * f * EPS0));
+            Complex ec = Permittivity(epsr, sigma, f);
             double c = Math.Cos(angleDeg * Deg2Rad);
             double s = Math.Sin(angleDeg * Deg2Rad);
             Complex q = Complex.Sqrt(ec - s * s);
             R[0] = (ec * c - q) / (ec * c + q);
             R[1] = (c - q) / (c + q);
+        }
+
+        // Complex relative permittivity epsr - j sigma/(omega eps0).
+        static Complex Permittivity(double epsr, double sigma, double f)
+        {
+            return new Complex(epsr, -sigma / (2 * Math.PI * f * EPS0));
         }
 
         /// <summary>
@@ -105,8 +111,7 @@ namespace OpenRTM
             Complex[] r = new Complex[2];
             Fresnel(epsr, sigma, angleDeg, f, ref r);
             double s = Math.Sin(angleDeg * Deg2Rad);
-            Complex ec = new Complex(epsr, -sigma / (2 * Math.PI * f * EPS0));
-            Complex delta = 2 * Math.PI * f / 299792458.0 * thickness * Complex.Sqrt(ec - s * s);
+            Complex delta = 2 * Math.PI * f / 299792458.0 * thickness * Complex.Sqrt(Permittivity(epsr, sigma, f) - s * s);
             Complex e1 = Complex.Exp(-Complex.ImaginaryOne * delta);
             for (int i = 0; i < 2; i++)
             {
