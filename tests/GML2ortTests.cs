@@ -11,15 +11,15 @@ namespace Tests
 {
     public class GML2ortTests
     {
-        // A 5 m DEM tile at 12.5 m, a GSI building inside it and a PLATEAU file with one building
-        // of two surfaces and a ground square of two triangles.
-        static string Dem5(string dir, string name = "FG-GML-5235-00-00-DEM5A-20230101.xml")
+        // A 5 m (or 10 m) DEM tile at 12.5 m, a GSI building inside it and a PLATEAU file with one
+        // building of two surfaces and a ground square of two triangles.
+        static string Dem(string dir, string name = "FG-GML-5235-00-00-DEM5A-20230101.xml", bool tenMetre = false)
         {
             var sb = new StringBuilder();
             sb.AppendLine("<gml:lowerCorner>35.0 135.0</gml:lowerCorner>");
-            sb.AppendLine("<gml:upperCorner>35.00833333 135.0125</gml:upperCorner>");
+            sb.AppendLine(tenMetre ? "<gml:upperCorner>35.08333333 135.125</gml:upperCorner>" : "<gml:upperCorner>35.00833333 135.0125</gml:upperCorner>");
             sb.AppendLine("<gml:tupleList>");
-            for (int i = 0; i < 150 * 225; i++) sb.AppendLine("地表面,12.5");
+            for (int i = 0; i < (tenMetre ? 750 * 1125 : 150 * 225); i++) sb.AppendLine("地表面,12.5");
             sb.AppendLine("</gml:tupleList>");
             sb.AppendLine("<gml:startPoint>0 0</gml:startPoint>");
             string path = Path.Combine(dir, name);
@@ -87,10 +87,16 @@ namespace Tests
             Assert.Equal(4, f.Get<MenuStrip>("menuStrip").Items.Count);
             Assert.Equal("建物数=0/0", f.Get<ToolStripStatusLabel>("tssBld").Text);
             f.Set("hRx2d", 2.5);
+            f.Set("GSIDemMesh", 2);
             f.Call("GML2ort_FormClosing", f, new FormClosingEventArgs(CloseReason.UserClosing, false));
             f.Dispose();
             Assert.Contains("Program=GML2ort", File.ReadAllText(Path.Combine(dir, "GML2ort.ini")));
-            Assert.Equal(2.5, new GML2ort.GML2ort().Get<double>("hRx2d"));
+            var g = new GML2ort.GML2ort();
+            Assert.Equal(2.5, g.Get<double>("hRx2d"));
+            // The 10 m mesh read back from the ini sizes the tiles: 750/5 by 1125/5 quads.
+            string dem10 = Dem(dir, "FG-GML-5235-00-DEM10B-20230101.xml", true);
+            Assert.Equal("", Form_.Answer(DialogResult.OK, () => g.Call("OpenGML", (object)new[] { dem10 })));
+            Assert.Equal("地面数=33750/33750", g.Get<ToolStripStatusLabel>("tssDem").Text);
         }
 
         [Fact]
@@ -114,7 +120,7 @@ namespace Tests
         {
             string dir = Form_.WorkDir();
             var f = new GML2ort.GML2ort();
-            f.Call("OpenGML", (object)new[] { Bldl(dir), Dem5(dir) });
+            f.Call("OpenGML", (object)new[] { Bldl(dir), Dem(dir) });
             var pillar = Records(Save(f, dir), "pillar").Single();
             Assert.Equal(5 + 2 * 4, pillar.Length);
             Assert.Equal(12.5, D(pillar[3]), 1);
@@ -127,11 +133,18 @@ namespace Tests
         {
             string dir = Form_.WorkDir();
             var f = new GML2ort.GML2ort();
-            string dem10 = Dem5(dir, "FG-GML-5235-00-DEM10B-20230101.xml");
+            f.Show();
+            string dem10 = Dem(dir, "FG-GML-5235-00-DEM10B-20230101.xml");
             string seen = Form_.Answer(DialogResult.OK, () => f.Call("OpenGML", (object)new[] { dem10, Bldl(dir) }));
             Assert.Equal("GSI DEM\n", seen);
             Assert.Equal(0, f.Get<int>("NDemFileGSI"));
             Assert.Equal(0, f.Get<int>("NBldGSI"));
+            // In a batch the refusal stops the files after it; those read before it are rebuilt.
+            seen = Form_.Answer(DialogResult.OK, () => f.Call("OpenGML", (object)new[] { Bldl(dir), dem10, Dem(dir) }));
+            Assert.Equal("GSI DEM\n", seen);
+            Assert.Equal(0, f.Get<int>("NDemFileGSI"));
+            Assert.Single(Records(Save(f, dir), "pillar"));
+            f.Dispose();
         }
 
         [Fact]
@@ -182,7 +195,7 @@ namespace Tests
         {
             string dir = Form_.WorkDir();
             var f = new GML2ort.GML2ort();
-            f.Call("OpenGML", (object)new[] { Bldl(dir), Dem5(dir) });
+            f.Call("OpenGML", (object)new[] { Bldl(dir), Dem(dir) });
             Form_.Answer(DialogResult.OK, () => f.Fire("mnuOption_Click", "mnuOption"), dlg =>
             {
                 dlg.Get<TextBox>("txtGSIBldC0").Text = "10";
@@ -206,7 +219,7 @@ namespace Tests
         {
             string dir = Form_.WorkDir();
             var f = new GML2ort.GML2ort();
-            f.Call("OpenGML", (object)new[] { Bldl(dir), Dem5(dir) });
+            f.Call("OpenGML", (object)new[] { Bldl(dir), Dem(dir) });
             var bld = f.Get<Array>("BldGSI").GetValue(0);
             double[] x = (double[])bld.GetType().GetField("x").GetValue(bld);
             double[] y = (double[])bld.GetType().GetField("y").GetValue(bld);

@@ -147,6 +147,8 @@ namespace GML2ort
         {
             InitializeComponent();
             if (File.Exists(FileIni)) ReadIni();
+            // The tile size follows the GSIDemMesh read from the ini.
+            setGSIDemMesh();
         }
 
         private void mnuFileExit_Click(object sender, EventArgs e)
@@ -211,6 +213,8 @@ namespace GML2ort
         {
             Cursor = Cursors.WaitCursor;
 
+            // A refused DEM stops the batch: it and the files after it are not read.
+            string refused = null;
             foreach (string path in fn)
             {
                 // ".xml" files are split by file name: a name containing "bldl" is read as GSI
@@ -232,10 +236,8 @@ namespace GML2ort
                     }
                     else
                     {
-                        MessageBox.Show("ファイル名とDEMメッシュが合っていません。\n[オプション]メニューを確認してください。",
-                            "GSI DEM", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        Cursor = Cursors.Default;
-                        return;
+                        refused = path;
+                        break;
                     }
                 }
                 else if (Path.GetExtension(path).ToLower() == ".gml")
@@ -244,25 +246,34 @@ namespace GML2ort
                 }
             }
 
-            // The DEM grid must exist before CalcXYZ, because CalcXYZ takes each GSI building's
-            // base height from it through Elevation. If both sources are loaded, the PLATEAU grid
-            // is built last and replaces the GSI grid.
-            if (NDemFileGSI > 0) SetupDemGSI();
-            if (NDemTriPLA > 0) SetupDemPLA();
-            // A new load clears any earlier cut, since the exclude flags are tied to the old node
-            // and building counts.
-            ResetCut();
-            ShowNumberOfData();
-            // The origin has to be fixed before CalcXYZ, because every x, y and z is measured from
-            // Lat0 and Lon0.
-            if (bLatLon0) GetLatLon0();
-            CalcXYZ();
-            GetWinScale();
-            // The default height needs the plan-view x and y from CalcXYZ to compute the footprint
-            // area, so it must run after CalcXYZ.
-            if (NBldGSI > 0) CalcBldGSIHeight();
-            picGML.Invalidate();
+            // The files read before a refused one still go through the rebuild. When the first
+            // file is refused nothing new was read, and what is shown stays as it was.
+            if (refused != fn[0])
+            {
+                // The DEM grid must exist before CalcXYZ, because CalcXYZ takes each GSI building's
+                // base height from it through Elevation. If both sources are loaded, the PLATEAU grid
+                // is built last and replaces the GSI grid.
+                if (NDemFileGSI > 0) SetupDemGSI();
+                if (NDemTriPLA > 0) SetupDemPLA();
+                // A new load clears any earlier cut, since the exclude flags are tied to the old node
+                // and building counts.
+                ResetCut();
+                ShowNumberOfData();
+                // The origin has to be fixed before CalcXYZ, because every x, y and z is measured from
+                // Lat0 and Lon0.
+                if (bLatLon0) GetLatLon0();
+                CalcXYZ();
+                GetWinScale();
+                // The default height needs the plan-view x and y from CalcXYZ to compute the footprint
+                // area, so it must run after CalcXYZ.
+                if (NBldGSI > 0) CalcBldGSIHeight();
+                picGML.Invalidate();
+            }
             Cursor = Cursors.Default;
+            // The warning waits for the rebuild, so nothing half-built is painted while it is up.
+            if (refused != null)
+                MessageBox.Show("ファイル名とDEMメッシュが合っていません。\n[オプション]メニューを確認してください。",
+                    "GSI DEM", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         /// <summary>
