@@ -62,18 +62,25 @@ end
             Assert.Equal(5, f.Get<TabControl>("tabPage").TabCount);
             Assert.Equal("1m/div", f.Get<ToolStripStatusLabel>("tssResolution").Text);
             f.Set("NearPixel", 7);
+            f.Set("dScale", 3.5);
+            f.Set("Xleft", -12.25);
             f.Call("OpenRTM_FormClosing", f, new FormClosingEventArgs(CloseReason.UserClosing, false));
             f.Dispose();
             Assert.Contains("Program=OpenRTM", File.ReadAllText(Path.Combine(Application.StartupPath, "OpenRTM.ini")));
-            Assert.Equal(7, new OpenRTM.OpenRTM().Get<int>("NearPixel"));
+            var g = new OpenRTM.OpenRTM();
+            Assert.Equal(7, g.Get<int>("NearPixel"));
+            Assert.Equal(3.5, g.Get<double>("dScale"));
+            Assert.Equal(-12.25, g.Get<double>("Xleft"));
         }
 
         [Fact]
         public void NewResetsTheFormAndTheModel()
         {
-            var f = Load(Form_.WorkDir());
+            string dir = Form_.WorkDir();
+            var f = Load(dir, Sample.Replace("log = 1 0", "log = 1 0\nrx2d_geometry = 1"));
             Assert.Equal(1, f.Get<int>("NPillar"));
             Form_.Answer(DialogResult.OK, () => f.Fire("mnuNew_Click", "mnuNew"));
+            Assert.Contains("rx2d_geometry = 2", Save(f, dir, "new.ort"));
             Assert.Equal(0, f.Get<int>("NPillar") + f.Get<int>("NPolygon") + f.Get<int>("NTx") + f.Get<int>("NRx2d"));
             Assert.Equal("", f.Get<TextBox>("txtTitle").Text);
             Assert.False(Rows<CheckBox>(f, "chkMaterialNo")[0].Checked);

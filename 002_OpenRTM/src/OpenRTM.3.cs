@@ -67,6 +67,7 @@ namespace OpenRTM
                 chkRx2d_delay0.Checked = chkRx2d_delay1.Checked = false;
                 chkRx2d_stat0.Checked = chkRx2d_stat1.Checked = chkRx2d_stat2.Checked = chkRx2d_stat3.Checked = false;
                 chkRx2d_decay0.Checked = chkRx2d_decay1.Checked = false;
+                rbnRx2d_geometry2.Checked = true;
                 chkRx0d_profile_xscale.Checked = chkRx0d_profile_yscale.Checked = true;
                 chkRx1d_power_scale.Checked = chkRx1d_delay_scale.Checked = true;
                 chkRx2d_power_scale.Checked = chkRx2d_delay_scale.Checked = chkRx2d_decay_scale.Checked = true;

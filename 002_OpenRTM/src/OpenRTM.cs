@@ -122,6 +122,8 @@ namespace OpenRTM
         public OpenRTM()
         {
             InitializeComponent();
+            // The view is fitted to the empty map first, so that a view stored in the ini replaces it.
+            initializeScale();
             readIni();
 
             Pillar = new Pillar_t[MaxPillar];
@@ -158,7 +160,6 @@ namespace OpenRTM
             setDesign();
             initialize();
             tssResolution.Text = dResolution[iResolution].ToString() + "m/div";
-            initializeScale();
         }
 
         private void OpenRTM_FormClosing(object sender, FormClosingEventArgs e)
