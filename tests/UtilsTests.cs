@@ -50,12 +50,13 @@ namespace Tests
         {
             string dir = Form_.WorkDir();
             string file = Path.Combine(dir, "f.txt");
-            int n = 0, nt = 0, np = 0;
+            int n = 19, nt = 0, np = 0;
             double[] angle = new double[2];
             Complex[][] rr = new Complex[2][], tt = new Complex[2][];
             double[,] pattern = null;
             File.WriteAllText(file, "0 1 0 1 0 0 0 0 0\n10 1 0 1 0 0 0 0 0\n20 1 0 1 0 0 0 0 0\n");
             Assert.False(U.readMaterialFile(file, 2, ref n, ref angle, ref rr, ref tt));
+            Assert.Equal(0, n);
             File.WriteAllText(file, "# comment\n0 1 0 1 0 0 0 0 0\n10 1 0 x 0 0 0 0 0\n");
             Assert.False(U.readMaterialFile(file, 2, ref n, ref angle, ref rr, ref tt));
             File.WriteAllText(file, "2 2\n1 1 1\n1 1 1\n");

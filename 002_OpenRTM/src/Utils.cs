@@ -124,10 +124,11 @@ namespace OpenRTM
         /// <summary>
         /// Reads a material file: one line per incidence angle, "angle ReRv ImRv ReRh ImRh ReTv ImTv
         /// ReTh ImTh"; blank lines and lines starting with # are skipped. False on a bad line, no
-        /// data, or more than max angles.
+        /// data, or more than max angles; n is then 0, so no half-filled row is plotted.
         /// </summary>
         public static bool readMaterialFile(string path, int max, ref int n, ref double[] angle, ref Complex[][] R, ref Complex[][] T)
         {
+            n = 0;
             int k = 0;
             foreach (double[] v in readNumbers(path))
             {
