@@ -106,13 +106,9 @@ end
         [Fact]
         public void FileSavedByGML2ortOpensWithItsShapes()
         {
-            string dir = Form_.WorkDir();
-            string path = Path.Combine(dir, "city.ort");
-            File.WriteAllText(path, "OpenRTM 1 0\ntitle = GML2ort\nmaterial = 1 5 0.01 建物\nmaterial = 1 3 0.01 地面\nantenna = 1 1\nantenna = 2 1 0 0 90\n"
+            var f = Load(Form_.WorkDir(), "OpenRTM 1 0\ntitle = GML2ort\nmaterial = 1 5 0.01 建物\nmaterial = 1 3 0.01 地面\nantenna = 1 1\nantenna = 2 1 0 0 90\n"
                 + "pillar = 2 12.5 20.5 0 0 10 0 10 10\npolygon = 3 0 0 1 10 0 1 10 10 1 0 10 1\n"
                 + "rx2d = 1 0 0 2.5 10 0 2.5 10 10 2.5 0 10 2.5 1 1\nfrequency = 1e9\nmaxpath = 30\nmaxref = 3\nndivlaunch = 90\ncomponent = 1 1 2 0\nend\n");
-            var f = new OpenRTM.OpenRTM();
-            f.Call("readFile", path);
             Assert.Equal(new[] { 1, 1, 1 }, new[] { f.Get<int>("NPillar"), f.Get<int>("NPolygon"), f.Get<int>("NRx2d") });
             Assert.Equal("建物", Rows<TextBox>(f, "txtMaterialComment")[0].Text);
         }
