@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -56,6 +57,21 @@ namespace Tests
         }
 
         static double D(string s) => double.Parse(s, CultureInfo.InvariantCulture);
+
+        // Runs action under a culture whose decimal separator is a comma.
+        static void Comma(Action action)
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+            try { action(); }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+        }
+
+        static T Field<T>(GML2ort.GML2ort f, string array, string field)
+        {
+            object item = f.Get<Array>(array).GetValue(0);
+            return (T)item.GetType().GetField(field).GetValue(item);
+        }
 
         static double Area(string[] pillar)
         {
@@ -113,6 +129,14 @@ namespace Tests
             Assert.Equal(2, walls.Length);
             Assert.Equal(3 + 4 * 3, walls[0].Length);
             Assert.Equal(49, Records(ort, "polygon").Count(t => t[2] == "3"));
+            // The dot decimals of the file are read the same under a comma culture.
+            Comma(() =>
+            {
+                var g = new GML2ort.GML2ort();
+                g.Call("OpenGML", (object)new[] { Plateau(dir) });
+                Assert.Equal("地面数=49/49", g.Get<ToolStripStatusLabel>("tssDem").Text);
+                Assert.Equal(135.01, Field<double[]>(g, "BldPLA", "lon")[0]);
+            });
         }
 
         [Fact]
@@ -126,6 +150,13 @@ namespace Tests
             Assert.Equal(12.5, D(pillar[3]), 1);
             Assert.Equal(3 + 0.05 * Area(pillar), D(pillar[4]) - D(pillar[3]), 2);
             Assert.InRange(Area(pillar), 90, 110);
+            Comma(() =>
+            {
+                var g = new GML2ort.GML2ort();
+                g.Call("OpenGML", (object)new[] { Bldl(dir), Dem(dir) });
+                Assert.Equal(135.006, Field<double[]>(g, "BldGSI", "lon")[0]);
+                Assert.Equal(12.5, Field<double>(g, "BldGSI", "hgt"));
+            });
         }
 
         [Fact]
@@ -212,6 +243,16 @@ namespace Tests
             Assert.Equal(150, rx2d.Length);
             Assert.Equal(12.5 + 1.5, D(rx2d[0][5]), 1);
             Assert.Equal(new[] { "2", "2" }, rx2d[0].Skip(15).ToArray());
+
+            // A mesh change regrids the ground: a building on the north-east of PLATEAU ground
+            // gridded for the 10 m mesh keeps its base height on the 5 m grid.
+            var g = new GML2ort.GML2ort();
+            Form_.Answer(DialogResult.OK, () => g.Fire("mnuOption_Click", "mnuOption"), dlg => dlg.Get<RadioButton>("rbnGSIDemMesh0").Checked = true);
+            string bldl = Path.Combine(dir, "NE-bldl.xml");
+            File.WriteAllText(bldl, "<gml:posList>\n35.0105 135.0105\n35.0106 135.0105\n35.0106 135.0106\n35.0105 135.0106\n</gml:posList>\n");
+            g.Call("OpenGML", (object)new[] { Plateau(dir), bldl });
+            Form_.Answer(DialogResult.OK, () => g.Fire("mnuOption_Click", "mnuOption"), dlg => dlg.Get<RadioButton>("rbnGSIDemMesh1").Checked = true);
+            Assert.Equal(5.0, D(Records(Save(g, dir), "pillar").Single()[3]), 1);
         }
 
         [Fact]

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
+using System.Globalization;
 
 namespace GML2ort
 {
@@ -566,8 +567,8 @@ namespace GML2ort
         }
 
         /// <summary>
-        /// Looks up the height at the nearest grid node. It returns 0 outside the grid or on sea,
-        /// so buildings off the DEM sit at height 0.
+        /// Looks up the height at the nearest of the (NDemLat+1) x (NDemLon+1) grid nodes. It
+        /// returns 0 outside the grid or on sea, so buildings off the DEM sit at height 0.
         /// </summary>
         private double Elevation(double lat, double lon)
         {
@@ -576,7 +577,7 @@ namespace GML2ort
  
             int ilat = (int)((lat - DemLatMin) / lat_grid + 0.5);
             int ilon = (int)((lon - DemLonMin) / lon_grid + 0.5);
-            if (ilat < 0 || ilat >= NDemLat || ilon < 0 || ilon >= NDemLon || Dem[ilat, ilon].sea) return 0.0;
+            if (NDemLat + NDemLon <= 0 || ilat < 0 || ilat > NDemLat || ilon < 0 || ilon > NDemLon || Dem[ilat, ilon].sea) return 0.0;
             return Dem[ilat, ilon].hgt;
         }
 
@@ -745,6 +746,9 @@ namespace GML2ort
                        Math.Abs(x1 - x2), Math.Abs(y1 - y2));
                 }
             }
+            PenBld.Dispose();
+            PenDem.Dispose();
+            PenExt.Dispose();
         }
 
         /// <summary>
@@ -902,6 +906,7 @@ namespace GML2ort
                 double.TryParse(dlg.txtGSIBldC0.Text, out BldC[0]);
                 double.TryParse(dlg.txtGSIBldC1.Text, out BldC[1]);
                 double.TryParse(dlg.txtBldFactor.Text, out BldNumberFactor);
+                int mesh = GSIDemMesh;
                 GSIDemMesh = (dlg.rbnGSIDemMesh0.Checked) ? 2 : 3;
                 DemMeshID = dlg.cboDemMesh.SelectedIndex;
                 bDemRegex = dlg.chkDemRegex.Checked;
@@ -911,6 +916,15 @@ namespace GML2ort
                 // Must run before any further DEM load, because the tile size LatDiv and LonDiv
                 // used by the GSI reader follows GSIDemMesh.
                 setGSIDemMesh();
+                // The grid spacing follows the mesh too. GSI tiles read for the other mesh no
+                // longer fit it and are dropped, and the PLATEAU ground is gridded again, so
+                // Elevation reads a grid of the spacing it assumes.
+                if (GSIDemMesh != mesh)
+                {
+                    NDemFileGSI = NDemLat = NDemLon = 0;
+                    if (NDemTriPLA > 0) SetupDemPLA();
+                    ResetCut();
+                }
                 ShowNumberOfData();
                 if (bLatLon0) GetLatLon0();
                 CalcXYZ();
@@ -1259,7 +1273,7 @@ namespace GML2ort
         {
             // Only the sign of the wheel delta is used; the amount of scrolling does not change
             // the step.
-            double sc = ((e.Delta * SystemInformation.MouseWheelScrollLines / 120) > 0) ? 1.2 : 1.0 / 1.2;
+            double sc = (e.Delta > 0) ? 1.2 : 1.0 / 1.2;
             dFactor *= sc;        // 拡大率
             Cx = sc * Cx + (1 - sc) * e.X;
             Cy = sc * Cy + (1 - sc) * e.Y;
@@ -1327,13 +1341,14 @@ namespace GML2ort
                     // edge does not reopen off screen.
                     sw.WriteLine("Window={0},{1},{2},{3}", Math.Max(this.Left, 0), Math.Max(this.Top, 0),
                         ClientRectangle.Width, ClientRectangle.Height);
-                    sw.WriteLine("Origin={0},{1},{2}", (bLatLon0) ? 1 : 0, Lat0, Lon0);
-                    sw.WriteLine("Learth={0}", Learth);
+                    // Decimals are written with a dot, since ReadIni also splits on ','.
+                    sw.WriteLine(string.Format(CultureInfo.InvariantCulture, "Origin={0},{1},{2}", (bLatLon0) ? 1 : 0, Lat0, Lon0));
+                    sw.WriteLine(string.Format(CultureInfo.InvariantCulture, "Learth={0}", Learth));
                     sw.WriteLine("Color={0},{1},{2},{3},{4},{5}",
                         BldColor[0], BldColor[1], BldColor[2], DemColor[0], DemColor[1], DemColor[2]);
-                    sw.WriteLine("Bld={0},{1},{2}", BldC[0], BldC[1], BldNumberFactor);
+                    sw.WriteLine(string.Format(CultureInfo.InvariantCulture, "Bld={0},{1},{2}", BldC[0], BldC[1], BldNumberFactor));
                     sw.WriteLine("Dem={0},{1},{2}", GSIDemMesh, DemMeshID, (bDemRegex) ? 1 : 0);
-                    sw.WriteLine("OpenRTM={0},{1},{2}", (bRx2d) ? 1 : 0, hRx2d, dRx2d);
+                    sw.WriteLine(string.Format(CultureInfo.InvariantCulture, "OpenRTM={0},{1},{2}", (bRx2d) ? 1 : 0, hRx2d, dRx2d));
                 }
                 catch (Exception ex)
                 {
@@ -1356,8 +1371,7 @@ namespace GML2ort
                 {
                     try
                     {
-                        // Numbers are parsed with the current culture, just as WriteIni formats
-                        // them, so the file is read back on the same locale.
+                        // Decimals are parsed with the invariant culture, as WriteIni writes them.
                         string buf;
                         while ((buf = sr.ReadLine()) != null)
                         {
@@ -1389,14 +1403,14 @@ namespace GML2ort
                                     if (token.Length > 3)
                                     {
                                         bLatLon0 = (token[1] == "1");
-                                        double.TryParse(token[2], out Lat0);
-                                        double.TryParse(token[3], out Lon0);
+                                        double.TryParse(token[2], NumberStyles.Float, CultureInfo.InvariantCulture, out Lat0);
+                                        double.TryParse(token[3], NumberStyles.Float, CultureInfo.InvariantCulture, out Lon0);
                                     }
                                     break;
                                 case "Learth":
                                     if (token.Length > 1)
                                     {
-                                        double.TryParse(token[1], out Learth);
+                                        double.TryParse(token[1], NumberStyles.Float, CultureInfo.InvariantCulture, out Learth);
                                     }
                                     break;
                                 case "Color":
@@ -1413,9 +1427,9 @@ namespace GML2ort
                                 case "Bld":
                                     if (token.Length > 3)
                                     {
-                                        double.TryParse(token[1], out BldC[0]);
-                                        double.TryParse(token[2], out BldC[1]);
-                                        double.TryParse(token[3], out BldNumberFactor);
+                                        double.TryParse(token[1], NumberStyles.Float, CultureInfo.InvariantCulture, out BldC[0]);
+                                        double.TryParse(token[2], NumberStyles.Float, CultureInfo.InvariantCulture, out BldC[1]);
+                                        double.TryParse(token[3], NumberStyles.Float, CultureInfo.InvariantCulture, out BldNumberFactor);
                                     }
                                     break;
                                 case "Dem":
@@ -1430,7 +1444,7 @@ namespace GML2ort
                                     if (token.Length > 3)
                                     {
                                         bRx2d = (token[1] == "1");
-                                        double.TryParse(token[2], out hRx2d);
+                                        double.TryParse(token[2], NumberStyles.Float, CultureInfo.InvariantCulture, out hRx2d);
                                         int.TryParse(token[3], out dRx2d);
                                     }
                                     break;
@@ -1762,7 +1776,14 @@ namespace GML2ort
                 pr.StartInfo.Arguments = "ev.ev3";
                 pr.Start();
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Application.ProductName);
+            }
+            finally
+            {
+                pr.Dispose();
+            }
             Cursor = Cursors.Default;
         }
 

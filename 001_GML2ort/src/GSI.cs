@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -101,8 +102,8 @@ namespace GML2ort
                             {
                                 // The first token is read as latitude and the second as longitude,
                                 // so files are expected to list coordinates in that order.
-                                double.TryParse(tokens[0], out lat[idata]);
-                                double.TryParse(tokens[1], out lon[idata]);
+                                double.TryParse(tokens[0], NumberStyles.Float, CultureInfo.InvariantCulture, out lat[idata]);
+                                double.TryParse(tokens[1], NumberStyles.Float, CultureInfo.InvariantCulture, out lon[idata]);
                             }
                             idata++;
                         }
@@ -160,7 +161,7 @@ namespace GML2ort
                                     // Only the second comma field is kept as the height, and a
                                     // failed parse leaves 0 in that cell rather than the sea
                                     // marker.
-                                    double.TryParse(tokens[1], out data0[icount]);
+                                    double.TryParse(tokens[1], NumberStyles.Float, CultureInfo.InvariantCulture, out data0[icount]);
                                     icount++;
                                 }
                             }
@@ -182,8 +183,8 @@ namespace GML2ort
                                 tokens2 = regex.Split(tokens[2]);
                                 if (tokens2.Length > 1)
                                 {
-                                    double.TryParse(tokens2[0], out latmin);
-                                    double.TryParse(tokens2[1], out lonmin);
+                                    double.TryParse(tokens2[0], NumberStyles.Float, CultureInfo.InvariantCulture, out latmin);
+                                    double.TryParse(tokens2[1], NumberStyles.Float, CultureInfo.InvariantCulture, out lonmin);
                                 }
                             }
                         }
@@ -195,8 +196,8 @@ namespace GML2ort
                                 tokens2 = regex.Split(tokens[2]);
                                 if (tokens2.Length > 1)
                                 {
-                                    double.TryParse(tokens2[0], out latmax);
-                                    double.TryParse(tokens2[1], out lonmax);
+                                    double.TryParse(tokens2[0], NumberStyles.Float, CultureInfo.InvariantCulture, out latmax);
+                                    double.TryParse(tokens2[1], NumberStyles.Float, CultureInfo.InvariantCulture, out lonmax);
                                 }
                             }
                         }

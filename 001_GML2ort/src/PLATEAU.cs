@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Xml;
 
@@ -92,11 +93,11 @@ namespace GML2ort
 
                         for (int j = 0; j < BldPLA[ilat].nvtx; j++)
                         {
-                            // double.Parse follows the current culture, so a comma decimal
-                            // separator would misread the coordinates.
-                            BldPLA[ilat].lat[j] = double.Parse(LatLonHeight[3 * j]);
-                            BldPLA[ilat].lon[j] = double.Parse(LatLonHeight[3 * j + 1]);
-                            BldPLA[ilat].hgt[j] = double.Parse(LatLonHeight[3 * j + 2]);
+                            // The files write dot decimals, so they are parsed with the invariant
+                            // culture whatever the machine's culture is.
+                            BldPLA[ilat].lat[j] = double.Parse(LatLonHeight[3 * j], CultureInfo.InvariantCulture);
+                            BldPLA[ilat].lon[j] = double.Parse(LatLonHeight[3 * j + 1], CultureInfo.InvariantCulture);
+                            BldPLA[ilat].hgt[j] = double.Parse(LatLonHeight[3 * j + 2], CultureInfo.InvariantCulture);
                             BldPLA[ilat].exclude = false; // Flag to erase from orthophoto class data
                         }
 
@@ -139,7 +140,7 @@ namespace GML2ort
                     for (int j = 0; j < 4; j++) { // [stdtri][pair]
                         for (int k = 0; k < 3; k++) {
                             // Fewer than 12 numbers in a triangle throws IndexOutOfRangeException.
-                            DemTriPLA[ilat][j, k] = double.Parse(LatLonHeight[3 * j + k]);
+                            DemTriPLA[ilat][j, k] = double.Parse(LatLonHeight[3 * j + k], CultureInfo.InvariantCulture);
                         }
                     }
 
