@@ -52,6 +52,8 @@ end
 
         static T[] Rows<T>(OpenRTM.OpenRTM f, string name) => f.Get<T[]>(name);
 
+        static System.Collections.Generic.IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+
         [Fact]
         public void StartShowsTheTabsAndKeepsTheIni()
         {
@@ -98,6 +100,12 @@ end
                 Assert.Contains(line.Trim(), first);
             Assert.Contains("frequency = 2.4e", first);
             Assert.Equal(first, Save(Load(dir, first), dir, "b.ort"));
+            // Data file names keep their spaces.
+            Rows<TextBox>(f, "txtMaterialFile")[2].Text = "wet concrete.txt";
+            Rows<TextBox>(f, "txtAntennaFile")[3].Text = "my dipole.txt";
+            var g = Load(dir, Save(f, dir, "c.ort"));
+            Assert.Equal(new[] { "wet concrete.txt", "file" }, new[] { Rows<TextBox>(g, "txtMaterialFile")[2].Text, Rows<TextBox>(g, "txtMaterialComment")[2].Text });
+            Assert.Equal(new[] { "my dipole.txt", "pattern" }, new[] { Rows<TextBox>(g, "txtAntennaFile")[3].Text, Rows<TextBox>(g, "txtAntennaComment")[3].Text });
             OpenRTM.OpenRTM other = null;
             Assert.Equal("readFile\n", Form_.Answer(DialogResult.OK, () => other = Load(dir, "GML2ort 1 0\npillar = 1 0 10 0 0 10 0 10 10\nend\n")));
             Assert.Equal(0, other.Get<int>("NPillar"));
@@ -128,6 +136,15 @@ end
             Assert.Equal(new[] { 1, 1, 1, 1, 1, 1 }, new[] { "NPillar", "NPolygon", "NTx", "NRx0d", "NRx1d", "NRx2d" }.Select(n => f.Get<int>(n)));
             Assert.Equal(3.0, Rows<OpenRTM.Pillar_t>(f, "Pillar")[0].z[1]);
             Assert.Equal(new[] { 4, 5 }, Rows<OpenRTM.Rx2d_t>(f, "Rx2d")[0].div);
+            // Opened from the menu, the imported file is not offered for Save in the .ort format.
+            var h = new OpenRTM.OpenRTM();
+            Form_.Answer(DialogResult.OK, () => h.Fire("mnuOpen_Click", "mnuOpen"), dlg =>
+            {
+                All(dlg).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = rtm;
+                dlg.AcceptButton.PerformClick();
+            });
+            Assert.Equal(1, h.Get<int>("NPillar"));
+            Assert.False(h.Get<ToolStripMenuItem>("mnuSave").Enabled);
 
             File.WriteAllText(rtm, "OpenRTM 1 0\nend\n");
             var g = new OpenRTM.OpenRTM();
@@ -183,6 +200,8 @@ end
             Assert.Equal(1, f.Get<int>("NRx1d"));
             Assert.Equal(4.0, Rows<OpenRTM.Rx1d_t>(f, "Rx1d")[0].pos[1, 0]);
 
+            // Area receivers count against their own limit, not the line receivers'.
+            f.Set("MaxRx1d", 1);
             f.Get<RadioButton>("rbnTarget5").Checked = true;
             foreach (var xy in new[] { (0, 0), (2, 0), (2, 2), (0, 2) }) Press(f, MouseButtons.Left, xy.Item1, xy.Item2);
             Assert.Equal(1, f.Get<int>("NRx2d"));
@@ -229,6 +248,16 @@ end
             Assert.Equal((double)c[2], (double)c2[2], 3);
             f.Call("btnZoom", map, new MouseEventArgs(MouseButtons.None, 0, 10, 10, -120));
             Assert.Equal(scale * Math.Sqrt(2) / 1.1, f.Get<double>("dScale"), 6);
+            // A fine wheel sends less than a notch, which still zooms in.
+            f.Call("btnZoom", map, new MouseEventArgs(MouseButtons.None, 0, 10, 10, 20));
+            Assert.Equal(scale * Math.Sqrt(2), f.Get<double>("dScale"), 6);
+            // Panning in edit mode keeps the grabbed point under the cursor over several moves.
+            f.Get<RadioButton>("rbnMode1").Checked = true;
+            double left = f.Get<double>("Xleft");
+            f.Call("picMap_MouseDown", map, new MouseEventArgs(MouseButtons.Left, 1, 100, 100, 0));
+            f.Call("picMap_MouseMove", map, new MouseEventArgs(MouseButtons.Left, 0, 110, 100, 0));
+            f.Call("picMap_MouseMove", map, new MouseEventArgs(MouseButtons.Left, 0, 120, 100, 0));
+            Assert.Equal(left - 20 / f.Get<double>("dScale"), f.Get<double>("Xleft"), 6);
             f.Fire("btnZoomInitialize_Click", "btnZoomInitialize");
             Assert.Equal(scale, f.Get<double>("dScale"), 6);
         }

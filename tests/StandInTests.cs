@@ -49,6 +49,11 @@ namespace Tests
             Assert.StartsWith("ort.exe -n 2 -prompt _tmp.ort | _tmp.ort: ", Logged("ort.exe"));
             Assert.Contains("pillar 1, polygon 1, tx 1, rx0d 1, rx1d 1, rx2d 1, plot3d 0 0 0", Logged("ort.exe"));
             Assert.True(File.Exists("path.log"));
+            // Started from another working folder, the solver found there gets its input there.
+            File.Copy("ort.exe", Path.Combine("work", "ort.exe"));
+            Environment.CurrentDirectory = "work";
+            f.Fire("cmdRun_Click", "btnSolver");
+            Assert.Contains("pillar 1, polygon 1", Logged("ort.exe"));
         }
 
         [Fact]

@@ -20,6 +20,8 @@ namespace OpenRTM
 			// A missing path returns quietly with no message and no change to the form.
 			if(File.Exists(path)==false) return;
 			Regex re=new Regex("\\s+");
+			// For a data file line: the file name, quoted when it holds spaces, then the comment.
+			Regex reFile=new Regex("^\\S+\\s+=\\s+\\S+\\s+(\"[^\"]*\"|\\S+)\\s*(.*)$");
 			this.Cursor=Cursors.WaitCursor;
 			using(StreamReader sr=new StreamReader(path)){
 				try{
@@ -75,15 +77,16 @@ namespace OpenRTM
 									if(mt==1 && sa.Length>4){
 										txtEpsr[ii0].Text=sa[3];
 										txtSigma[ii0].Text=sa[4];
-										if(sa.Length>5) txtMaterialComment[ii0].Text=sa[5];
+										if(sa.Length>5) txtMaterialComment[ii0].Text=String.Join(" ", sa, 5, sa.Length-5);
 									}else if(mt==2 && sa.Length>5){
 										txtEpsr[ii0].Text=sa[3];
 										txtSigma[ii0].Text=sa[4];
 										txtThick[ii0].Text=sa[5];
-										if(sa.Length>6) txtMaterialComment[ii0].Text=sa[6];
+										if(sa.Length>6) txtMaterialComment[ii0].Text=String.Join(" ", sa, 6, sa.Length-6);
 									}else if(mt==3 && sa.Length>3){
-										txtMaterialFile[ii0].Text=sa[3];
-										if(sa.Length>4) txtMaterialComment[ii0].Text=sa[4];
+										Match mf=reFile.Match(line.Trim());
+										txtMaterialFile[ii0].Text=mf.Groups[1].Value.Trim('"');
+										txtMaterialComment[ii0].Text=mf.Groups[2].Value;
 									}else{
 										// A type with too few fields leaves the row checked but
 										// does not advance nf0, so the next material overwrites
@@ -105,23 +108,24 @@ namespace OpenRTM
 										// int.Parse, unlike the TryParse calls, throws on a bad
 										// polarization and aborts the rest of the load.
 										cboPol[ii1].SelectedIndex=int.Parse(sa[3])-1;
-										if(sa.Length>4) txtAntennaComment[ii1].Text=sa[4];
+										if(sa.Length>4) txtAntennaComment[ii1].Text=String.Join(" ", sa, 4, sa.Length-4);
 									}else if(m==2 && sa.Length>6){
 										cboPol[ii1].SelectedIndex=int.Parse(sa[3])-1;
 										txtTheta[ii1].Text=sa[4];
 										txtPhi[ii1].Text=sa[5];
 										txtBw[ii1].Text=sa[6];
-										if(sa.Length>7) txtAntennaComment[ii1].Text=sa[7];
+										if(sa.Length>7) txtAntennaComment[ii1].Text=String.Join(" ", sa, 7, sa.Length-7);
 									}else if(m==3 && sa.Length>7){
 										cboPol[ii1].SelectedIndex=int.Parse(sa[3])-1;
 										txtTheta[ii1].Text=sa[4];
 										txtPhi[ii1].Text=sa[5];
 										txtBwTheta[ii1].Text=sa[6];
 										txtBwPhi[ii1].Text=sa[7];
-										if(sa.Length>8) txtAntennaComment[ii1].Text=sa[8];
+										if(sa.Length>8) txtAntennaComment[ii1].Text=String.Join(" ", sa, 8, sa.Length-8);
 									}else if(m==4 && sa.Length>3){
-										txtAntennaFile[ii1].Text=sa[3];
-										if(sa.Length>4) txtAntennaComment[ii1].Text=sa[4];
+										Match mf=reFile.Match(line.Trim());
+										txtAntennaFile[ii1].Text=mf.Groups[1].Value.Trim('"');
+										txtAntennaComment[ii1].Text=mf.Groups[2].Value;
 									}else{
 										break;
 									}
@@ -470,7 +474,8 @@ namespace OpenRTM
 							}else if(cboMaterialType[i].SelectedIndex==1){
 								sw.WriteLine("material = 2 {0} {1} {2} {3}", txtEpsr[i].Text, txtSigma[i].Text, txtThick[i].Text, s);
 							}else if(cboMaterialType[i].SelectedIndex==2){
-								sw.WriteLine("material = 3 {0} {1}", txtMaterialFile[i].Text, s);
+								String f=txtMaterialFile[i].Text;
+								sw.WriteLine("material = 3 {0} {1}", f.Contains(" ")?"\""+f+"\"":f, s);
 							}
 						}
 					}
@@ -486,7 +491,8 @@ namespace OpenRTM
 							}else if(cboAntennaType[i].SelectedIndex==2){
 								sw.WriteLine("antenna = 3 {0} {1} {2} {3} {4} {5}", p, txtTheta[i].Text, txtPhi[i].Text, txtBwTheta[i].Text, txtBwPhi[i].Text, s);
 							}else if(cboAntennaType[i].SelectedIndex==3){
-								sw.WriteLine("antenna = 4 {0} {1}", txtAntennaFile[i].Text, s);
+								String f=txtAntennaFile[i].Text;
+								sw.WriteLine("antenna = 4 {0} {1}", f.Contains(" ")?"\""+f+"\"":f, s);
 							}
 						}
 					}

@@ -4,6 +4,7 @@ namespace OpenRTM
     using System.Windows.Forms;
     using System.Drawing;
     using System.Diagnostics;
+    using System.Globalization;
     using System.IO;
 
     /// <summary>
@@ -156,9 +157,10 @@ namespace OpenRTM
                     sw.WriteLine("MaxMaterialAngle={0}", MaxMaterialAngle);
                     sw.WriteLine("MaxVertex={0}", MaxVertex);
                     sw.WriteLine("Resolution={0}", iResolution);
-                    sw.WriteLine("ScaleFactor={0:0.000}", dScale);
-                    sw.WriteLine("Xleft={0:0.000}", Xleft);
-                    sw.WriteLine("Ybottom={0:0.000}", Ybottom);
+                    // Decimals are written with a dot, since readIni also splits on ','.
+                    sw.WriteLine(string.Format(CultureInfo.InvariantCulture, "ScaleFactor={0:0.000}", dScale));
+                    sw.WriteLine(string.Format(CultureInfo.InvariantCulture, "Xleft={0:0.000}", Xleft));
+                    sw.WriteLine(string.Format(CultureInfo.InvariantCulture, "Ybottom={0:0.000}", Ybottom));
                     sw.WriteLine("NearPixel={0}", NearPixel);
                     sw.WriteLine("PointSize={0}", PointSize);
                     sw.WriteLine("AntennaView={0},{1}", nudAntennaView1.Value, nudAntennaView2.Value);
@@ -287,15 +289,15 @@ namespace OpenRTM
                                 break;
 
                             case "ScaleFactor":
-                                if (sValues.Length > 1) double.TryParse(sValues[1], out dScale);
+                                if (sValues.Length > 1) double.TryParse(sValues[1], NumberStyles.Float, CultureInfo.InvariantCulture, out dScale);
                                 break;
 
                             case "Xleft":
-                                if (sValues.Length > 1) double.TryParse(sValues[1], out Xleft);
+                                if (sValues.Length > 1) double.TryParse(sValues[1], NumberStyles.Float, CultureInfo.InvariantCulture, out Xleft);
                                 break;
 
                             case "Ybottom":
-                                if (sValues.Length > 1) double.TryParse(sValues[1], out Ybottom);
+                                if (sValues.Length > 1) double.TryParse(sValues[1], NumberStyles.Float, CultureInfo.InvariantCulture, out Ybottom);
                                 break;
 
                             case "NearPixel":
@@ -363,12 +365,9 @@ namespace OpenRTM
                 frm.nudMaxMaterialAngle.Value = Math.Max(frm.nudMaxMaterialAngle.Minimum, Math.Min(frm.nudMaxMaterialAngle.Maximum, MaxMaterialAngle));
                 frm.nudMaxVertex.Value = Math.Max(frm.nudMaxVertex.Minimum, Math.Min(frm.nudMaxVertex.Maximum, MaxVertex));
                 frm.cboResolution.SelectedIndex = Math.Max(0, Math.Min(frm.cboResolution.Items.Count - 1, iResolution));
-                // These three are assigned without clamping, so a stored value outside the
-                // control's range throws. The catch below then swallows it and the dialog never
-                // opens.
-                frm.nudNearPixel.Value = NearPixel;
-                frm.nudPointSize.Value = PointSize;
-                frm.nudThread.Value = nThread;
+                frm.nudNearPixel.Value = Math.Max(frm.nudNearPixel.Minimum, Math.Min(frm.nudNearPixel.Maximum, NearPixel));
+                frm.nudPointSize.Value = Math.Max(frm.nudPointSize.Minimum, Math.Min(frm.nudPointSize.Maximum, PointSize));
+                frm.nudThread.Value = Math.Max(frm.nudThread.Minimum, Math.Min(frm.nudThread.Maximum, nThread));
 
                 frm.chkClose.Checked = bClose;
 
@@ -410,11 +409,10 @@ namespace OpenRTM
         {
             try
             {
-                // The parameter file is written under StartupPath, but ort.exe is passed just the
-                // bare name, and the output names below are relative. This only works when the
-                // working directory is the startup folder.
+                // The parameter file is written in the working directory, where ort.exe looks for
+                // its bare name and where the output files named below are found.
                 string outfile = "_tmp.ort";
-                string pathTmp = Application.StartupPath + Path.DirectorySeparatorChar + outfile;
+                string pathTmp = outfile;
 
                 if (sender == btnGeom3d)
                 {

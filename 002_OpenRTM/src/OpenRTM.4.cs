@@ -232,6 +232,7 @@ namespace OpenRTM
                 float y01 = (float)(picAntenna3d.Height - Yaxis[0]);
                 float y02 = (float)(picAntenna3d.Height - Yaxis[i]);
                 g.DrawLine(p, x01, y01, x02, y02);
+                p.Dispose();
             }
             string strPlot = "No." + (iPlotAntenna + 1).ToString();
             g.DrawString(strPlot, this.Font, Brushes.Black, 5.0f, 5.0f);

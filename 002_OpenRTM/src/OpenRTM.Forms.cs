@@ -19,12 +19,12 @@ namespace OpenRTM
                 screen2physical((float)e.X, (float)e.Y, out double dX, out double dY);
 
                 // Panning shifts the view origin by the cursor's movement in physical units. Xold
-                // and Yold are then reset so each move adds only its own delta.
+                // and Yold are then reset in the shifted view, so each move adds only its own
+                // delta.
                 Xleft   += Xold - dX;
                 Ybottom += Yold - dY;
 
-                Xold	= dX;
-                Yold	= dY;
+                screen2physical((float)e.X, (float)e.Y, out Xold, out Yold);
             }
             else
             {
@@ -834,10 +834,13 @@ namespace OpenRTM
                     ta[i] = a.Phase;
                 }
 
-                Utils.plotFunc(g, NAngle, Angle, re, -40.0,     0.0, fLx, fDy, fRx, fUy, new Pen(Color.Red, 2));
-                Utils.plotFunc(g, NAngle, Angle, ra, -40.0,     0.0, fLx, fDy, fRx, fUy, new Pen(Color.Blue,2));
+                Pen penRed = new Pen(Color.Red, 2), penBlue = new Pen(Color.Blue, 2);
+                Utils.plotFunc(g, NAngle, Angle, re, -40.0,     0.0, fLx, fDy, fRx, fUy, penRed);
+                Utils.plotFunc(g, NAngle, Angle, ra, -40.0,     0.0, fLx, fDy, fRx, fUy, penBlue);
                 Utils.plotFunc(g, NAngle, Angle, te, -Math.PI, +Math.PI, fLx, fDy, fRx, fUy, Pens.Red);
                 Utils.plotFunc(g, NAngle, Angle, ta, -Math.PI, +Math.PI, fLx, fDy, fRx, fUy, Pens.Blue);
+                penRed.Dispose();
+                penBlue.Dispose();
             }
         }
 

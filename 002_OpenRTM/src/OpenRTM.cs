@@ -434,11 +434,11 @@ namespace OpenRTM
                     readFile_ZENTEDOR(pathFile);
                 }
 
-                // These steps run even when no reader ran. Save is then enabled with pathFile
-                // pointing at the opened file, and a later Save writes that path in the .ort
-                // format.
+                // These steps run even when no reader ran. Save writes pathFile in the .ort
+                // format, so it is enabled only for an opened .ort file; any other file is kept
+                // from being overwritten, and Save As names the new file.
                 showTitleBar();
-                mnuSave.Enabled = true;
+                mnuSave.Enabled = Path.GetExtension(pathFile).ToLower() == ".ort";
                 showNumberOfData();
                 // The scale is reset from the newly loaded geometry before the map is redrawn, so
                 // the drawing fits the new data.
@@ -449,7 +449,7 @@ namespace OpenRTM
 
         /// <summary>
         /// This writes straight to pathFile without asking the user. Whether it can run depends on
-        /// mnuSave being enabled, which happens only after a successful open or Save As.
+        /// mnuSave being enabled, which happens only after opening an .ort file or Save As.
         /// </summary>
         private void mnuSave_Click(object sender, EventArgs e)
         {

@@ -499,10 +499,10 @@ namespace OpenRTM
             {
                 MouseEventArgs mouse = (MouseEventArgs)e;
                 screen2physical(mouse.X, mouse.Y, out px, out py);
-                // Wheel delta comes in 120 units per notch. Only the sign of dwDelta is used, so
-                // each event zooms by a factor of 1.1 either way. A delta of 0 counts as zooming
-                // out.
-                int dwDelta = mouse.Delta * SystemInformation.MouseWheelScrollLines / 120;
+                // Wheel delta comes in 120 units per notch, or less on a fine wheel. Only the sign
+                // of dwDelta is used, so each event zooms by a factor of 1.1 either way. A delta
+                // of 0 counts as zooming out.
+                int dwDelta = mouse.Delta;
                 dScale *= (dwDelta > 0) ? (1.1) : (1 / 1.1);
             }
 
