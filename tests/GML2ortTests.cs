@@ -186,9 +186,8 @@ namespace Tests
             f.Call("OpenGML", (object)new[] { Plateau(dir), Bldl(dir) });
             Assert.Equal("建物数=3/3", f.Get<ToolStripStatusLabel>("tssBld").Text);
             // The GSI building lies about 700 m south-west of the PLATEAU data.
-            var bld = f.Get<Array>("BldGSI").GetValue(0);
-            double x = ((double[])bld.GetType().GetField("x").GetValue(bld))[0];
-            double y = ((double[])bld.GetType().GetField("y").GetValue(bld))[0];
+            double x = Field<double[]>(f, "BldGSI", "x")[0];
+            double y = Field<double[]>(f, "BldGSI", "y")[0];
             f.Fire("mnuCut_Click", "mnuCut");
             f.Set("Xcut1", x - 50); f.Set("Ycut1", y - 50);
             f.Set("Xcut2", x + 50); f.Set("Ycut2", y + 50);
@@ -261,9 +260,8 @@ namespace Tests
             string dir = Form_.WorkDir();
             var f = new GML2ort.GML2ort();
             f.Call("OpenGML", (object)new[] { Bldl(dir), Dem(dir) });
-            var bld = f.Get<Array>("BldGSI").GetValue(0);
-            double[] x = (double[])bld.GetType().GetField("x").GetValue(bld);
-            double[] y = (double[])bld.GetType().GetField("y").GetValue(bld);
+            double[] x = Field<double[]>(f, "BldGSI", "x");
+            double[] y = Field<double[]>(f, "BldGSI", "y");
             object[] pos = { (x[0] + x[2]) / 2, (y[0] + y[2]) / 2, 0f, 0f };
             f.Call("xy2winpos", pos);
             f.Call("picGML_MouseDown", f, new MouseEventArgs(MouseButtons.Right, 1, (int)(float)pos[2], (int)(float)pos[3], 0));
