@@ -138,6 +138,8 @@ end
             Assert.Equal(new[] { 4, 5 }, Rows<OpenRTM.Rx2d_t>(f, "Rx2d")[0].div);
             // Opened from the menu, the imported file is not offered for Save in the .ort format.
             var h = new OpenRTM.OpenRTM();
+            // The dialog starts here, not in the folder Mono remembers from an earlier run.
+            h.Get<OpenFileDialog>("openFileDialog").InitialDirectory = dir;
             Form_.Answer(DialogResult.OK, () => h.Fire("mnuOpen_Click", "mnuOpen"), dlg =>
             {
                 All(dlg).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = rtm;
