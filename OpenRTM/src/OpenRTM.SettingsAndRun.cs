@@ -7,14 +7,8 @@ namespace OpenRTM
     using System.Globalization;
     using System.IO;
 
-    /// <summary>
-    /// OpenRTM.cs : openrtm.exe
-    /// </summary>
     public partial class OpenRTM : Form
     {
-        /// <summary>
-        /// initialize : OpenRTM (完了)
-        /// </summary>
         private void initialize()
         {
             try
@@ -89,9 +83,6 @@ namespace OpenRTM
             }
         }
 
-        /// <summary>
-        /// initializeMaterial : OpenRTM (完了)
-        /// </summary>
         private void initializeMaterial()
         {
             for (int i = 0; i < chkMaterialNo.Length; i++)
@@ -104,9 +95,6 @@ namespace OpenRTM
             }
         }
 
-        /// <summary>
-        /// initializeAntenna : OpenRTM (完了)
-        /// </summary>
         private void initializeAntenna()
         {
             for (int i = 0; i < chkAntennaNo.Length; i++)
@@ -119,17 +107,11 @@ namespace OpenRTM
             }
         }
 
-        /// <summary>
-        /// showTitleBar : openrtm (完了)
-        /// </summary>
         private void showTitleBar()
         {
             this.Text = Application.ProductName + " " + Path.GetFileName(pathFile);
         }
 
-        /// <summary>
-        /// writeIni : OpenRTM
-        /// </summary>
         private void writeIni()
         {
             // The StreamWriter is created outside the try. A path that cannot be opened throws to
@@ -178,9 +160,6 @@ namespace OpenRTM
             }
         }
 
-        /// <summary>
-        /// readIni : openrtm/ort_post (完了)
-        /// </summary>
         private void readIni()
         {
             if (!File.Exists(pathIni)) return;       // ファイルが見つからない場合はIgnore
@@ -342,9 +321,6 @@ namespace OpenRTM
             }
         }
 
-        /// <summary>
-        /// mnuOption_Click : OpenRTM/EV2D (完了)
-        /// </summary>
         private void mnuOption_Click(object sender, EventArgs e)
         {
             try
@@ -402,9 +378,6 @@ namespace OpenRTM
             }
         }
 
-        /// <summary>
-        /// cmdRun_Click : OpenRTM
-        /// </summary>
         private void cmdRun_Click(object sender, EventArgs e)
         {
             try
@@ -519,9 +492,6 @@ namespace OpenRTM
             }
         }
 
-        /// <summary>
-        /// cmdProcess_Click : OpenRTM
-        /// </summary>
         private void cmdProcess_Click(object sender, EventArgs e)
         {
             try
@@ -559,9 +529,6 @@ namespace OpenRTM
             }
         }
 
-        /// <summary>
-        /// openrtm_Resize : openrtm (完了)
-        /// </summary>
         private void OpenRTM_Resize(object sender, EventArgs e)
         {
             // The subtraction of 20 leaves a margin for borders. Shrinking the window far enough
@@ -571,9 +538,6 @@ namespace OpenRTM
             picMap.Invalidate();
         }
 
-        /// <summary>
-        /// EditDelete_Click : OpenRTM
-        /// </summary>
         private void EditDelete_Click(object sender, EventArgs e)
         {
             if ((sender == btnEdit) || (sender == btnDelete))
