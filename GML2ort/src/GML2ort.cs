@@ -461,30 +461,30 @@ namespace GML2ort
         }
 
         /// <summary>
-        /// Shows the building and ground counts in the status bar as "kept/total". nBuildExclude
-        /// and nTriangeExlude count the items that are not excluded. Ground is counted in m-step
-        /// quads, as it is drawn and exported, and quads touching sea are left out of both numbers.
+        /// Shows the building and ground counts in the status bar as "kept/total". Ground is
+        /// counted in m-step quads, as it is drawn and exported, and quads touching sea are left
+        /// out of both numbers.
         /// </summary>
         private void ShowNumberOfData()
         {
             int nBuild = 0;
-            int nBuildExclude = 0;
+            int nBuildKept = 0;
             for (int ibld = 0; ibld < NBldPLA; ibld++)
             {
                 nBuild++;
-                nBuildExclude += (BldPLA[ibld].exclude) ? 0 : 1;
+                nBuildKept += (BldPLA[ibld].exclude) ? 0 : 1;
             }
             for (int ibld = 0; ibld < NBldGSI; ibld++)
             {
                 nBuild++;
-                nBuildExclude += (BldGSI[ibld].exclude) ? 0 : 1;
+                nBuildKept += (BldGSI[ibld].exclude) ? 0 : 1;
             }
 
             // m is the grid stride for drawing and export. One quad spans m node steps in each
             // direction, so the stride chosen through DemMeshID thins the ground mesh.
             int m = Mesh[DemMeshID];
-            int nTriange = 0;
-            int nTriangeExlude = 0;
+            int nGround = 0;
+            int nGroundKept = 0;
             for (int ilat = 0; ilat <= NDemLat - m; ilat += m)
             {
                 for (int ilon = 0; ilon <= NDemLon - m; ilon += m)
@@ -495,13 +495,13 @@ namespace GML2ort
                                      Dem[ilat, ilon + m].exclude || Dem[ilat + m, ilon + m].exclude);
                     if (!bsea)
                     {
-                        nTriange++;
-                        nTriangeExlude += (bsea || bexclude) ? 0 : 1;
+                        nGround++;
+                        nGroundKept += (bsea || bexclude) ? 0 : 1;
                     }
                 }
             }
-            tssBld.Text = "建物数=" + nBuildExclude.ToString() + "/" + nBuild.ToString();
-            tssDem.Text = "地面数=" + nTriangeExlude.ToString() + "/" + nTriange.ToString();
+            tssBld.Text = "建物数=" + nBuildKept.ToString() + "/" + nBuild.ToString();
+            tssDem.Text = "地面数=" + nGroundKept.ToString() + "/" + nGround.ToString();
         }
 
         /// <summary>
@@ -648,18 +648,18 @@ namespace GML2ort
 
                 for (int ifile = 0; ifile < NDemFileGSI; ifile++)
                 {
-                    double z, x0, y0;
+                    double x0, y0;
                     geopos2xyz(DemFileGSI[ifile].latmin, DemFileGSI[ifile].lonmin, 0.0,
-                        out x0, out y0, out z);
+                        out x0, out y0, out _);
                     double x1, y1;
                     geopos2xyz(DemFileGSI[ifile].latmax, DemFileGSI[ifile].lonmin, 0.0,
-                        out x1, out y1, out z);
+                        out x1, out y1, out _);
                     double x2, y2;
                     geopos2xyz(DemFileGSI[ifile].latmax, DemFileGSI[ifile].lonmax, 0.0,
-                        out x2, out y2, out z);
+                        out x2, out y2, out _);
                     double x3, y3;
                     geopos2xyz(DemFileGSI[ifile].latmin, DemFileGSI[ifile].lonmax, 0.0,
-                        out x3, out y3, out z);
+                        out x3, out y3, out _);
 
                     xy2winpos(x0, y0, out float tx0, out float ty0);
                     pnt[0].X = tx0; pnt[0].Y = ty0;
@@ -1471,7 +1471,7 @@ namespace GML2ort
             dem_t de3 = Dem[ilat, ilon + m];
             bool bsea = (de0.sea || de1.sea || de2.sea || de3.sea);
             bool bexclude = (de0.exclude || de1.exclude || de2.exclude || de3.exclude);
-            return (bsea || bexclude) ? false : true;
+            return !(bsea || bexclude);
         }
 
         /// <summary>

@@ -238,11 +238,10 @@ namespace GML2ort
                             // later cells take heights in file order shifted back by istart.
                             // Example: with londiv 225 and startPoint "3 1", istart is 228, so the
                             // first parsed height lands in the 229th cell.
-                            double dummy = icount < istart ? GSIDEMSEA : data0[icount - istart];
-                            icount++;
                             // File order runs from the northern row down, so row i is stored at
                             // latdiv-1-i, which puts the southernmost row at index 0.
-                            DemFileGSI[NDemFileGSI].hgt[latdiv - 1 - i, j] = dummy;
+                            DemFileGSI[NDemFileGSI].hgt[latdiv - 1 - i, j] = icount < istart ? GSIDEMSEA : data0[icount - istart];
+                            icount++;
                         }
                     }
 

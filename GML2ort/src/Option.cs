@@ -20,7 +20,7 @@ namespace GML2ort
         private GroupBox grpDem;
         private Label lblDemMesh;
         internal ComboBox cboDemMesh;
-        private Label lbGSIBldC0;
+        private Label lblGSIBldC0;
         internal TextBox txtGSIBldC0;
         private GroupBox grpOrigin;
         private Label lblOrigin1;
@@ -159,7 +159,7 @@ namespace GML2ort
         /// plane is to be output. The designer starts with the box off and these fields disabled,
         /// matching this rule.
         /// </summary>
-        private void chkRx2_CheckedChanged(object sender, EventArgs e)
+        private void chkRx2d_CheckedChanged(object sender, EventArgs e)
         {
             lblDRx2d.Enabled = nudDRx2d.Enabled = (txtHRx2d.Enabled = (lblHRx2d.Enabled = chkRx2d.Checked));
         }
@@ -206,7 +206,7 @@ namespace GML2ort
             this.grpBld = new System.Windows.Forms.GroupBox();
             this.lblBldFactor = new System.Windows.Forms.Label();
             this.grpGSIBld = new System.Windows.Forms.GroupBox();
-            this.lbGSIBldC0 = new System.Windows.Forms.Label();
+            this.lblGSIBldC0 = new System.Windows.Forms.Label();
             this.txtGSIBldC0 = new System.Windows.Forms.TextBox();
             this.btnBldColor = new System.Windows.Forms.Button();
             this.grpDem = new System.Windows.Forms.GroupBox();
@@ -408,7 +408,7 @@ namespace GML2ort
             // 
             // grpGSIBld
             // 
-            this.grpGSIBld.Controls.Add(this.lbGSIBldC0);
+            this.grpGSIBld.Controls.Add(this.lblGSIBldC0);
             this.grpGSIBld.Controls.Add(this.txtGSIBldC1);
             this.grpGSIBld.Controls.Add(this.txtGSIBldC0);
             this.grpGSIBld.Controls.Add(this.lblGSIBldC1);
@@ -419,14 +419,14 @@ namespace GML2ort
             this.grpGSIBld.TabStop = false;
             this.grpGSIBld.Text = "高さ(GSIのみ)";
             // 
-            // lbGSIBldC0
+            // lblGSIBldC0
             // 
-            this.lbGSIBldC0.AutoSize = true;
-            this.lbGSIBldC0.Location = new System.Drawing.Point(17, 29);
-            this.lbGSIBldC0.Name = "lbGSIBldC0";
-            this.lbGSIBldC0.Size = new System.Drawing.Size(113, 23);
-            this.lbGSIBldC0.TabIndex = 0;
-            this.lbGSIBldC0.Text = "基本高さ[m]：";
+            this.lblGSIBldC0.AutoSize = true;
+            this.lblGSIBldC0.Location = new System.Drawing.Point(17, 29);
+            this.lblGSIBldC0.Name = "lblGSIBldC0";
+            this.lblGSIBldC0.Size = new System.Drawing.Size(113, 23);
+            this.lblGSIBldC0.TabIndex = 0;
+            this.lblGSIBldC0.Text = "基本高さ[m]：";
             // 
             // txtGSIBldC0
             // 
@@ -619,7 +619,7 @@ namespace GML2ort
             this.chkRx2d.TabIndex = 0;
             this.chkRx2d.Text = "観測面を出力する";
             this.chkRx2d.UseVisualStyleBackColor = true;
-            this.chkRx2d.CheckedChanged += new System.EventHandler(this.chkRx2_CheckedChanged);
+            this.chkRx2d.CheckedChanged += new System.EventHandler(this.chkRx2d_CheckedChanged);
             // 
             // lblBldColor
             // 

@@ -51,54 +51,54 @@ namespace GML2ort
             XmlDocument doc = new XmlDocument();
 
             var subTree = reader.ReadSubtree();
-            foreach (XmlNode buldExRoof in doc.ReadNode(subTree).ChildNodes)
+            foreach (XmlNode child in doc.ReadNode(subTree).ChildNodes)
             {
-                if (buldExRoof.Name == "bldg:lod1Solid") // // gml:CompsiteSurface/gml:surfaMember/gml:Polygon/gml:exterior/gml:LineStringSegment/gml:posList
+                if (child.Name == "bldg:lod1Solid") // // gml:CompsiteSurface/gml:surfaMember/gml:Polygon/gml:exterior/gml:LineStringSegment/gml:posList
                 {
                     // The path is taken by first child at each level, so any extra or reordered
                     // element in the solid throws a null reference.
-                    var solidRoof = buldExRoof.FirstChild.FirstChild.FirstChild.ChildNodes;
+                    var surfaces = child.FirstChild.FirstChild.FirstChild.ChildNodes;
 
-                    for (int i = 0; i < solidRoof.Count; i++) // Loop for building roof surfaces
+                    for (int i = 0; i < surfaces.Count; i++) // Loop for the surfaces of the solid
                     {
-                        var data = solidRoof[i].FirstChild.FirstChild.FirstChild.FirstChild.FirstChild.Value;
+                        var data = surfaces[i].FirstChild.FirstChild.FirstChild.FirstChild.FirstChild.Value;
 
                         data = data.Trim();
 
                         string[] LatLonHeight = regex.Split(data); // Separate containing lat lon height
 
-                        int ilat = NBldPLA;
+                        int ibld = NBldPLA;
 
                         // The array grows in blocks of 10000 only when the count hits a block
                         // boundary, so the count and the array length must stay in step between
                         // calls.
-                        if (ilat % ARRAY_INC == 0)
+                        if (ibld % ARRAY_INC == 0)
                         {
-                            Array.Resize(ref BldPLA, ilat + ARRAY_INC);
+                            Array.Resize(ref BldPLA, ibld + ARRAY_INC);
                             // Every new slot gets vertex arrays of MAX_VERTEX up front; filling
                             // only the used slot would leave later slots with null arrays.
                             for (int j = 0; j < ARRAY_INC; j++)
                             {
-                                BldPLA[ilat + j].lat = new double[MAX_VERTEX];
-                                BldPLA[ilat + j].lon = new double[MAX_VERTEX];
-                                BldPLA[ilat + j].hgt = new double[MAX_VERTEX];
+                                BldPLA[ibld + j].lat = new double[MAX_VERTEX];
+                                BldPLA[ibld + j].lon = new double[MAX_VERTEX];
+                                BldPLA[ibld + j].hgt = new double[MAX_VERTEX];
                             }
                         }
 
-                        var LatLonHeights = LatLonHeight.Length / 3;
+                        var nvtx = LatLonHeight.Length / 3;
 
                         // A surface with more than 100 vertices is cut to the first 100; a
                         // trailing partial triple is dropped by the integer division.
-                        BldPLA[ilat].nvtx = Math.Min(LatLonHeights, MAX_VERTEX);
+                        BldPLA[ibld].nvtx = Math.Min(nvtx, MAX_VERTEX);
 
-                        for (int j = 0; j < BldPLA[ilat].nvtx; j++)
+                        for (int j = 0; j < BldPLA[ibld].nvtx; j++)
                         {
                             // The files write dot decimals, so they are parsed with the invariant
                             // culture whatever the machine's culture is.
-                            BldPLA[ilat].lat[j] = double.Parse(LatLonHeight[3 * j], CultureInfo.InvariantCulture);
-                            BldPLA[ilat].lon[j] = double.Parse(LatLonHeight[3 * j + 1], CultureInfo.InvariantCulture);
-                            BldPLA[ilat].hgt[j] = double.Parse(LatLonHeight[3 * j + 2], CultureInfo.InvariantCulture);
-                            BldPLA[ilat].exclude = false; // Flag to erase from orthophoto class data
+                            BldPLA[ibld].lat[j] = double.Parse(LatLonHeight[3 * j], CultureInfo.InvariantCulture);
+                            BldPLA[ibld].lon[j] = double.Parse(LatLonHeight[3 * j + 1], CultureInfo.InvariantCulture);
+                            BldPLA[ibld].hgt[j] = double.Parse(LatLonHeight[3 * j + 2], CultureInfo.InvariantCulture);
+                            BldPLA[ibld].exclude = false; // Flag to erase from orthophoto class data
                         }
 
                         NBldPLA++; // Setting of building counter
@@ -124,23 +124,23 @@ namespace GML2ort
 
                     string[] LatLonHeight = bregex ? regex.Split(data) : data.Split(' '); // Separate containing lon lat height
 
-                    int ilat = NDemTriPLA;
+                    int itri = NDemTriPLA;
 
-                    if (ilat % ARRAY_INC == 0)
+                    if (itri % ARRAY_INC == 0)
                     {
-                        Array.Resize(ref DemTriPLA, ilat + ARRAY_INC);
+                        Array.Resize(ref DemTriPLA, itri + ARRAY_INC);
                         for (int j = 0; j < ARRAY_INC; j++)
                         {
                             // Each triangle is stored as 4 rows of 3 values, so the closing vertex
                             // that repeats the first is kept.
-                            DemTriPLA[ilat + j] = new double[4, 3];
+                            DemTriPLA[itri + j] = new double[4, 3];
                         }
                     }
 
                     for (int j = 0; j < 4; j++) { // [stdtri][pair]
                         for (int k = 0; k < 3; k++) {
                             // Fewer than 12 numbers in a triangle throws IndexOutOfRangeException.
-                            DemTriPLA[ilat][j, k] = double.Parse(LatLonHeight[3 * j + k], CultureInfo.InvariantCulture);
+                            DemTriPLA[itri][j, k] = double.Parse(LatLonHeight[3 * j + k], CultureInfo.InvariantCulture);
                         }
                     }
 

@@ -38,7 +38,7 @@ namespace GML2ort {
 			// OUTPUT ARGUMENTS: isInside a boolean - true if point is inside, false otherwise
 
 			double xMin,xMax,yMin,yMax,extreme;
-			int intercessions; // the number of polygon line sides crossed by imaginary test line
+			int intersections; // the number of polygon line sides crossed by imaginary test line
 
 			xMin = xMax = xv[0];
 			yMin = yMax = yv[0];
@@ -52,7 +52,7 @@ namespace GML2ort {
 			// leaves the polygon.
 			extreme = xMin + 100 * (xMax - xMin);
 			double ytest = yMin + 100 * (yMax - yMin);
-			intercessions = 0;
+			intersections = 0;
 			for (int i=0; i<nv; i++) {
 				int j = i<nv-1 ? i+1 : 0;
 				double x1 = xv[i];
@@ -65,24 +65,24 @@ namespace GML2ort {
 					double s = ((ytest-y)*(x1-x) - (extreme-x) * (y1-y)) / denom;				
 					// r and s both positive count a crossing of the ray with the edge; a parallel
 					// edge (denom zero) is never counted.
-					if (r>0 && s>0) intercessions++;
+					if (r>0 && s>0) intersections++;
 				}
 			}
 			
-			return intercessions%2 == 1; 
-			// INSIDE if intercessions are odd		
+			return intersections%2 == 1; 
+			// INSIDE if intersections are odd		
 			
 		}
 		
 		public static int innermost_vertex(int nv, double[] x, double[] y) {
 			// Polygons with fewer than 4 vertices return vertex 0 without searching.
-			if (nv<3+1) return 0;
+			if (nv<4) return 0;
 			double gx=0, gy=0;
 			double X, Y;
 			int i_center=0;
 			double d, d_max=1e16;
 			for (int i=0; i<nv; i++) { gx+=x[i]; gy+=y[i]; }
-			X=gx/nv; Y=gy/nv; ;
+			X=gx/nv; Y=gy/nv;
 			// Picks the vertex closest to the vertex average; ties keep the lower index.
 			for (int i=0; i<nv; i++) { 
 				d=(x[i]-X)*(x[i]-X)+(y[i]-Y)*(y[i]-Y);
