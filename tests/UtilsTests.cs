@@ -60,10 +60,10 @@ namespace Tests
             File.WriteAllText(file, "# comment\n0 1 0 1 0 0 0 0 0\n10 1 0 x 0 0 0 0 0\n");
             Assert.False(U.readMaterialFile(file, 2, ref n, ref angle, ref rr, ref tt));
             File.WriteAllText(file, "2 2\n1 1 1\n1 1 1\n");
-            Assert.False(U.readAantennaFile(file, ref nt, ref np, ref pattern));
+            Assert.False(U.readAntennaFile(file, ref nt, ref np, ref pattern));
             Assert.Null(pattern);
             File.WriteAllText(file, "2 2\n1 1 1\n1 1 1\n1 1 1\n");
-            Assert.True(U.readAantennaFile(file, ref nt, ref np, ref pattern));
+            Assert.True(U.readAntennaFile(file, ref nt, ref np, ref pattern));
             Assert.Equal(0, U.gain(nt, np, pattern), 9);
         }
     }

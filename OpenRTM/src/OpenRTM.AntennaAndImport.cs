@@ -64,7 +64,7 @@ namespace OpenRTM
                 string strPath = Application.StartupPath + Path.DirectorySeparatorChar + "data" + Path.DirectorySeparatorChar + "antenna" + Path.DirectorySeparatorChar + txtAntennaFile[i].Text;
                 // If reading fails, the handler returns before the projection arrays and gain
                 // label are updated.
-                if (!Utils.readAantennaFile(strPath, ref Ntheta, ref Nphi, ref Rantenna))
+                if (!Utils.readAntennaFile(strPath, ref Ntheta, ref Nphi, ref Rantenna))
                     return;
             }
             // Projection buffers are resized here to the new Ntheta and Nphi, which may come from
@@ -347,7 +347,7 @@ namespace OpenRTM
             txtRx2d_delay_scale_max.Enabled = nudRx2d_delay_scale_div.Enabled = t00.Enabled = l02.Enabled = l01.Enabled = l00.Enabled = !((CheckBox)sender).Checked;
         }
 
-        private void chkComponent1_CheckedChanged(object sender, System.EventArgs e)
+        private void chkComponent2_CheckedChanged(object sender, System.EventArgs e)
         {
             // The sub-option is enabled from chkComponent2's state, not the sender's.
             chkComponent2a.Enabled = chkComponent2.Checked;

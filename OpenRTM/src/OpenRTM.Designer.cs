@@ -72,7 +72,7 @@ namespace OpenRTM
             this.grpLog = new System.Windows.Forms.GroupBox();
             this.chkLog1 = new System.Windows.Forms.CheckBox();
             this.chkLog0 = new System.Windows.Forms.CheckBox();
-            this.grpMIsc = new System.Windows.Forms.GroupBox();
+            this.grpMisc = new System.Windows.Forms.GroupBox();
             this.lblFrequency = new System.Windows.Forms.Label();
             this.nudMaxPath = new System.Windows.Forms.NumericUpDown();
             this.txtFrequency = new System.Windows.Forms.TextBox();
@@ -238,7 +238,7 @@ namespace OpenRTM
             this.tabPage.SuspendLayout();
             this.tabGeneral.SuspendLayout();
             this.grpLog.SuspendLayout();
-            this.grpMIsc.SuspendLayout();
+            this.grpMisc.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudMaxPath)).BeginInit();
             this.grpLaunching.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudLaunch1)).BeginInit();
@@ -934,7 +934,7 @@ namespace OpenRTM
             // 
             this.tabGeneral.BackColor = System.Drawing.SystemColors.Control;
             this.tabGeneral.Controls.Add(this.grpLog);
-            this.tabGeneral.Controls.Add(this.grpMIsc);
+            this.tabGeneral.Controls.Add(this.grpMisc);
             this.tabGeneral.Controls.Add(this.grpLaunching);
             this.tabGeneral.Controls.Add(this.grpImaging);
             this.tabGeneral.Controls.Add(this.txtTitle);
@@ -977,18 +977,18 @@ namespace OpenRTM
             this.chkLog0.Text = "field.log";
             this.chkLog0.UseVisualStyleBackColor = true;
             // 
-            // grpMIsc
+            // grpMisc
             // 
-            this.grpMIsc.Controls.Add(this.lblFrequency);
-            this.grpMIsc.Controls.Add(this.nudMaxPath);
-            this.grpMIsc.Controls.Add(this.txtFrequency);
-            this.grpMIsc.Controls.Add(this.lblMaxPath);
-            this.grpMIsc.Location = new System.Drawing.Point(468, 60);
-            this.grpMIsc.Name = "grpMIsc";
-            this.grpMIsc.Size = new System.Drawing.Size(233, 110);
-            this.grpMIsc.TabIndex = 4;
-            this.grpMIsc.TabStop = false;
-            this.grpMIsc.Text = "その他";
+            this.grpMisc.Controls.Add(this.lblFrequency);
+            this.grpMisc.Controls.Add(this.nudMaxPath);
+            this.grpMisc.Controls.Add(this.txtFrequency);
+            this.grpMisc.Controls.Add(this.lblMaxPath);
+            this.grpMisc.Location = new System.Drawing.Point(468, 60);
+            this.grpMisc.Name = "grpMisc";
+            this.grpMisc.Size = new System.Drawing.Size(233, 110);
+            this.grpMisc.TabIndex = 4;
+            this.grpMisc.TabStop = false;
+            this.grpMisc.Text = "その他";
             // 
             // lblFrequency
             // 
@@ -1189,7 +1189,7 @@ namespace OpenRTM
             this.chkComponent2.TabIndex = 2;
             this.chkComponent2.Text = "1回回折波";
             this.chkComponent2.UseVisualStyleBackColor = true;
-            this.chkComponent2.CheckedChanged += new System.EventHandler(this.chkComponent1_CheckedChanged);
+            this.chkComponent2.CheckedChanged += new System.EventHandler(this.chkComponent2_CheckedChanged);
             // 
             // txtTitle
             // 
@@ -2772,8 +2772,8 @@ namespace OpenRTM
             this.tabGeneral.PerformLayout();
             this.grpLog.ResumeLayout(false);
             this.grpLog.PerformLayout();
-            this.grpMIsc.ResumeLayout(false);
-            this.grpMIsc.PerformLayout();
+            this.grpMisc.ResumeLayout(false);
+            this.grpMisc.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudMaxPath)).EndInit();
             this.grpLaunching.ResumeLayout(false);
             this.grpLaunching.PerformLayout();
@@ -2889,7 +2889,7 @@ namespace OpenRTM
         private System.Windows.Forms.GroupBox grpLog;
         private System.Windows.Forms.CheckBox chkLog1;
         private System.Windows.Forms.CheckBox chkLog0;
-        private System.Windows.Forms.GroupBox grpMIsc;
+        private System.Windows.Forms.GroupBox grpMisc;
         private System.Windows.Forms.Label lblFrequency;
         private System.Windows.Forms.NumericUpDown nudMaxPath;
         private System.Windows.Forms.TextBox txtFrequency;

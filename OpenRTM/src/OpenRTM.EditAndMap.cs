@@ -307,8 +307,8 @@ namespace OpenRTM
             string sCaption = (iTarget == 0 ? rbnTarget0.Text : (iTarget == 1 ? rbnTarget1.Text : (iTarget == 2 ? rbnTarget2.Text : (iTarget == 3 ? rbnTarget3.Text : (iTarget == 4 ? rbnTarget4.Text : (iTarget == 5 ? rbnTarget5.Text : string.Empty))))));
             // This flag is true when the chosen kind has no items, and then the dialog is not
             // opened.
-            bool bEditable = (iTarget == 0 && NPillar <= 0) || (iTarget == 1 && NPolygon <= 0) || (iTarget == 2 && NTx <= 0) || (iTarget == 3 && NRx0d <= 0) || (iTarget == 4 && NRx1d <= 0) || (iTarget == 5 && NRx2d <= 0);
-            if (bEditable)
+            bool bEmpty = (iTarget == 0 && NPillar <= 0) || (iTarget == 1 && NPolygon <= 0) || (iTarget == 2 && NTx <= 0) || (iTarget == 3 && NRx0d <= 0) || (iTarget == 4 && NRx1d <= 0) || (iTarget == 5 && NRx2d <= 0);
+            if (bEmpty)
             {
                 MessageBox.Show(sCaption + "のデータがありません。", "全編集", MessageBoxButtons.OK);
                 return;

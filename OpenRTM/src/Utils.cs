@@ -146,7 +146,7 @@ namespace OpenRTM
         /// Reads an antenna file: "Ntheta Nphi", then Ntheta+1 lines of Nphi+1 relative field values
         /// at theta = 180 i/Ntheta, phi = 360 j/Nphi; # lines are skipped. False on a bad file.
         /// </summary>
-        public static bool readAantennaFile(string path, ref int Ntheta, ref int Nphi, ref double[,] R)
+        public static bool readAntennaFile(string path, ref int Ntheta, ref int Nphi, ref double[,] R)
         {
             if (!File.Exists(path)) return false;
             var rows = readNumbers(path);
