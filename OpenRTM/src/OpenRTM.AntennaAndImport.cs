@@ -293,58 +293,34 @@ namespace OpenRTM
 
         private void chkRx0d_profile_xscale_CheckedChanged(object sender, System.EventArgs e)
         {
-           Label l00 = lblRx0d_profile_xscale_min;
-           Label l01 = lblRx0d_profile_xscale_max;
-           Label l02 = lblRx0d_profile_xscale_div;
-           TextBox t00 = txtRx0d_profile_xscale_min;
            // A checked box means automatic scaling, so the manual min, max and division inputs and
            // their labels are disabled.
-           txtRx0d_profile_xscale_max.Enabled = nudRx0d_profile_xscale_div.Enabled = t00.Enabled = l02.Enabled = l01.Enabled = l00.Enabled = !((CheckBox)sender).Checked;
+           txtRx0d_profile_xscale_max.Enabled = nudRx0d_profile_xscale_div.Enabled = txtRx0d_profile_xscale_min.Enabled = lblRx0d_profile_xscale_div.Enabled = lblRx0d_profile_xscale_max.Enabled = lblRx0d_profile_xscale_min.Enabled = !((CheckBox)sender).Checked;
         }
 
         private void chkRx0d_profile_yscale_CheckedChanged(object sender, System.EventArgs e)
         {
-            Label l00 = lblRx0d_profile_yscale_min;
-            Label l01 = lblRx0d_profile_yscale_max;
-            Label l02 = lblRx0d_profile_yscale_div;
-            TextBox t00 = txtRx0d_profile_yscale_min;
-            txtRx0d_profile_yscale_max.Enabled = nudRx0d_profile_yscale_div.Enabled = t00.Enabled = l02.Enabled = l01.Enabled = l00.Enabled = !((CheckBox)sender).Checked;
+            txtRx0d_profile_yscale_max.Enabled = nudRx0d_profile_yscale_div.Enabled = txtRx0d_profile_yscale_min.Enabled = lblRx0d_profile_yscale_div.Enabled = lblRx0d_profile_yscale_max.Enabled = lblRx0d_profile_yscale_min.Enabled = !((CheckBox)sender).Checked;
         }
 
         private void chkRx1d_power_scale_CheckedChanged(object sender, System.EventArgs e)
         {
-            Label l00 = lblRx1d_power_scale_min;
-            Label l01 = lblRx1d_power_scale_max;
-            Label l02 = lblRx1d_power_scale_div;
-            TextBox t00 = txtRx1d_power_scale_min;
-            txtRx1d_power_scale_max.Enabled = nudRx1d_power_scale_div.Enabled = t00.Enabled = l02.Enabled = l01.Enabled = l00.Enabled = !((CheckBox)sender).Checked;
+            txtRx1d_power_scale_max.Enabled = nudRx1d_power_scale_div.Enabled = txtRx1d_power_scale_min.Enabled = lblRx1d_power_scale_div.Enabled = lblRx1d_power_scale_max.Enabled = lblRx1d_power_scale_min.Enabled = !((CheckBox)sender).Checked;
         }
 
         private void chkRx1d_delay_scale_CheckedChanged(object sender, System.EventArgs e)
         {
-            Label l00 = lblRx1d_delay_scale_min;
-            Label l01 = lblRx1d_delay_scale_max;
-            Label l02 = lblRx1d_delay_scale_div;
-            TextBox t00 = txtRx1d_delay_scale_min;
-            txtRx1d_delay_scale_max.Enabled = nudRx1d_delay_scale_div.Enabled = t00.Enabled = l02.Enabled = l01.Enabled = l00.Enabled = !((CheckBox)sender).Checked;
+            txtRx1d_delay_scale_max.Enabled = nudRx1d_delay_scale_div.Enabled = txtRx1d_delay_scale_min.Enabled = lblRx1d_delay_scale_div.Enabled = lblRx1d_delay_scale_max.Enabled = lblRx1d_delay_scale_min.Enabled = !((CheckBox)sender).Checked;
         }
 
         private void chkRx2d_power_scale_CheckedChanged(object sender, System.EventArgs e)
         {
-            Label l00 = lblRx2d_power_scale_min;
-            Label l01 = lblRx2d_power_scale_max;
-            Label l02 = lblRx2d_power_scale_div;
-            TextBox t00 = txtRx2d_power_scale_min;
-            txtRx2d_power_scale_max.Enabled = nudRx2d_power_scale_div.Enabled = t00.Enabled = l02.Enabled = l01.Enabled = l00.Enabled = !((CheckBox)sender).Checked;
+            txtRx2d_power_scale_max.Enabled = nudRx2d_power_scale_div.Enabled = txtRx2d_power_scale_min.Enabled = lblRx2d_power_scale_div.Enabled = lblRx2d_power_scale_max.Enabled = lblRx2d_power_scale_min.Enabled = !((CheckBox)sender).Checked;
         }
 
         private void chkRx2d_delay_scale_CheckedChanged(object sender, System.EventArgs e)
         {
-            Label l00 = lblRx2d_delay_scale_min;
-            Label l01 = lblRx2d_delay_scale_max;
-            Label l02 = lblRx2d_delay_scale_div;
-            TextBox t00 = txtRx2d_delay_scale_min;
-            txtRx2d_delay_scale_max.Enabled = nudRx2d_delay_scale_div.Enabled = t00.Enabled = l02.Enabled = l01.Enabled = l00.Enabled = !((CheckBox)sender).Checked;
+            txtRx2d_delay_scale_max.Enabled = nudRx2d_delay_scale_div.Enabled = txtRx2d_delay_scale_min.Enabled = lblRx2d_delay_scale_div.Enabled = lblRx2d_delay_scale_max.Enabled = lblRx2d_delay_scale_min.Enabled = !((CheckBox)sender).Checked;
         }
 
         private void chkComponent2_CheckedChanged(object sender, System.EventArgs e)
@@ -355,10 +331,8 @@ namespace OpenRTM
 
         private void chkRx2d_decay_scale_CheckedChanged(object sender, System.EventArgs e)
         {
-            Label l00 = lblRx2d_decay_scale_min;
-            Label l01 = lblRx2d_decay_scale_max;
             // This scale has only min and max inputs, with no division control.
-            txtRx2d_decay_scale_min.Enabled = txtRx2d_decay_scale_max.Enabled = l01.Enabled = l00.Enabled = !((CheckBox)sender).Checked;
+            txtRx2d_decay_scale_min.Enabled = txtRx2d_decay_scale_max.Enabled = lblRx2d_decay_scale_max.Enabled = lblRx2d_decay_scale_min.Enabled = !((CheckBox)sender).Checked;
         }
 
         private void mnuVersion_Click(object sender, EventArgs e)

@@ -23,7 +23,7 @@ namespace OpenRTM
             int nData2 = (iTarget == 0) ? 2 : ((iTarget == 1) ? Polygon[iDataid].nvertex : ((iTarget == 2) ? 1 : ((iTarget == 3) ? 1 : ((iTarget == 4) ? 2 : ((iTarget == 5) ? 4 : 0)))));
             // The dialog title shows the item number 1-based, so stored index 0 appears as "No.
             // 1".
-            string sComment = mnuEdit.Text + " " + ((iTarget == 0) ? rbnTarget0.Text : ((iTarget == 1) ? rbnTarget1.Text : ((iTarget == 2) ? rbnTarget2.Text : ((iTarget == 3) ? rbnTarget3.Text : ((iTarget == 4) ? rbnTarget4.Text : ((iTarget == 5) ? rbnTarget5.Text : string.Empty)))))) + " No. " + ((int)(iDataid + 1)).ToString();
+            string sComment = mnuEdit.Text + " " + ((iTarget == 0) ? rbnTarget0.Text : ((iTarget == 1) ? rbnTarget1.Text : ((iTarget == 2) ? rbnTarget2.Text : ((iTarget == 3) ? rbnTarget3.Text : ((iTarget == 4) ? rbnTarget4.Text : ((iTarget == 5) ? rbnTarget5.Text : string.Empty)))))) + " No. " + (iDataid + 1).ToString();
             frmEdit frm = new frmEdit(iTarget, sComment, nData, nData2);
 
             if (iTarget == 0)
@@ -76,9 +76,9 @@ namespace OpenRTM
                     frm.txtY[i].Text = Rx1d[iDataid].pos[i, 1].ToString();
                     frm.txtZ[i].Text = Rx1d[iDataid].pos[i, 2].ToString();
                 }
-                // The division count goes through decimal because NumericUpDown.Value is decimal.
-                // It throws if the stored value is outside the control's Minimum/Maximum.
-                frm.nudDiv12.Value = (decimal)Rx1d[iDataid].div;
+                // NumericUpDown.Value throws if the stored count is outside the control's
+                // Minimum/Maximum.
+                frm.nudDiv12.Value = Rx1d[iDataid].div;
                 setEditList(1, frm.cboList, Rx1d[iDataid].antenna);
             }
             else if (iTarget == 5)
@@ -89,8 +89,8 @@ namespace OpenRTM
                     frm.txtY[i].Text = Rx2d[iDataid].pos[i, 1].ToString();
                     frm.txtZ[i].Text = Rx2d[iDataid].pos[i, 2].ToString();
                 }
-                frm.nudDiv12.Value = (decimal)Rx2d[iDataid].div[0];
-                frm.nudDiv14.Value = (decimal)Rx2d[iDataid].div[1];
+                frm.nudDiv12.Value = Rx2d[iDataid].div[0];
+                frm.nudDiv14.Value = Rx2d[iDataid].div[1];
                 setEditList(1, frm.cboList, Rx2d[iDataid].antenna);
             }
 
@@ -211,7 +211,7 @@ namespace OpenRTM
             if (iTarget < 0 || iDataid < 0) { return; }
             // The confirmation names the kind and the 1-based number, the same as the edit dialog
             // title.
-            if (MessageBox.Show(((iTarget == 0) ? rbnTarget0.Text : ((iTarget == 1) ? rbnTarget1.Text : ((iTarget == 2) ? rbnTarget2.Text : ((iTarget == 3) ? rbnTarget3.Text : ((iTarget == 4) ? rbnTarget4.Text : ((iTarget == 5) ? rbnTarget5.Text : string.Empty)))))) + " No." + ((int)(iDataid + 1)).ToString() + " を削除します", mnuDelete.Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
+            if (MessageBox.Show(((iTarget == 0) ? rbnTarget0.Text : ((iTarget == 1) ? rbnTarget1.Text : ((iTarget == 2) ? rbnTarget2.Text : ((iTarget == 3) ? rbnTarget3.Text : ((iTarget == 4) ? rbnTarget4.Text : ((iTarget == 5) ? rbnTarget5.Text : string.Empty)))))) + " No." + (iDataid + 1).ToString() + " を削除します", mnuDelete.Text, MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
             {
                 if (iTarget == 0)
                 {
@@ -303,7 +303,7 @@ namespace OpenRTM
             if (iTarget < 0) { return; }
             // Bulk edit shows no vertex rows (nData 0). Only pillars get Z fields, for the two
             // common heights.
-            int nData2 = (iTarget == 0 ? 2 : (iTarget == 1 ? 0 : (iTarget == 2 ? 0 : (iTarget == 3 ? 0 : (iTarget == 4 ? 0 : (iTarget == 5 ? 0 : 0))))));
+            int nData2 = iTarget == 0 ? 2 : 0;
             string sCaption = (iTarget == 0 ? rbnTarget0.Text : (iTarget == 1 ? rbnTarget1.Text : (iTarget == 2 ? rbnTarget2.Text : (iTarget == 3 ? rbnTarget3.Text : (iTarget == 4 ? rbnTarget4.Text : (iTarget == 5 ? rbnTarget5.Text : string.Empty))))));
             // This flag is true when the chosen kind has no items, and then the dialog is not
             // opened.
@@ -731,7 +731,7 @@ namespace OpenRTM
                             Pen penTemp = Tx[i].defined ? penTxBold : penTxThin;
                             float Sx, Sy;
                             physical2screen(Tx[i].pos[0], Tx[i].pos[1], out Sx, out Sy);
-                            g.DrawRectangle(penTemp, Sx - PointSize / 2, Sy - PointSize / 2, (float)PointSize, (float)PointSize);
+                            g.DrawRectangle(penTemp, Sx - PointSize / 2, Sy - PointSize / 2, PointSize, PointSize);
                             if (chkDataNumber.Checked && rbnTarget2.Checked)
                             {
                                 g.DrawString((i + 1).ToString(), this.Font, brushBlack, Sx - dxnum, Sy - dynum);
@@ -748,7 +748,7 @@ namespace OpenRTM
                             Pen penTemp = Rx0d[i].defined ? penRxBold : penRxThin;
                             float Sx, Sy;
                             physical2screen(Rx0d[i].pos[0], Rx0d[i].pos[1], out Sx, out Sy);
-                            g.DrawRectangle(penTemp, Sx - PointSize / 2, Sy - PointSize / 2, (float)PointSize, (float)PointSize);
+                            g.DrawRectangle(penTemp, Sx - PointSize / 2, Sy - PointSize / 2, PointSize, PointSize);
                             if (chkDataNumber.Checked && rbnTarget3.Checked)
                             {
                                 g.DrawString((i + 1).ToString(), this.Font, brushBlack, Sx - dxnum, Sy - dynum);

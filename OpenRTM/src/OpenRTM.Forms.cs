@@ -16,7 +16,7 @@ namespace OpenRTM
             {
                 // The conversion uses the current Xleft and Ybottom, so it must run before they
                 // are changed.
-                screen2physical((float)e.X, (float)e.Y, out double dX, out double dY);
+                screen2physical(e.X, e.Y, out double dX, out double dY);
 
                 // Panning shifts the view origin by the cursor's movement in physical units. Xold
                 // and Yold are then reset in the shifted view, so each move adds only its own
@@ -24,7 +24,7 @@ namespace OpenRTM
                 Xleft   += Xold - dX;
                 Ybottom += Yold - dY;
 
-                screen2physical((float)e.X, (float)e.Y, out Xold, out Yold);
+                screen2physical(e.X, e.Y, out Xold, out Yold);
             }
             else
             {
@@ -36,7 +36,7 @@ namespace OpenRTM
                     : (iResolution == 5 || iResolution == 6) ? "0.00"
                     : "0.0";
 
-                screen2physical((float)e.X, (float)e.Y, out double dX, out double dY);
+                screen2physical(e.X, e.Y, out double dX, out double dY);
 
                 tssX.Text = "X=" + dX.ToString(format) + "m";
                 tssY.Text = "Y=" + dY.ToString(format) + "m";
@@ -47,7 +47,7 @@ namespace OpenRTM
                     // While a shape is being drawn, the slot after the last fixed vertex follows
                     // the cursor, snapped to the grid, so the paint code can draw the rubber-band
                     // edge to it.
-                    resolution((float)e.X, (float)e.Y, out float dXout, out float dYout, out double dPX, out double dPY);
+                    resolution(e.X, e.Y, out float dXout, out float dYout, out double dPX, out double dPY);
                     PolygonX[nClicked] = dPX;
                     PolygonY[nClicked] = dPY;
                 }
@@ -491,7 +491,7 @@ namespace OpenRTM
                 }
             }
 
-            return (iTarget >= 0 && iDataid >= 0) ? true : false;
+            return iTarget >= 0 && iDataid >= 0;
         }
 
 

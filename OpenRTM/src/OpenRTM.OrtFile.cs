@@ -68,25 +68,24 @@ namespace OpenRTM
 									// The limit is checked before the row is used, so a row index
 									// never reaches MaxMaterial.
 									if(nf0>=MaxMaterial) throw new Exception("物性値の数が最大数を超えました。[オプション]メニューで[物性値最大数]を大きくしてOpenRTMを再起動してください。");
-									int ii0=nf0;
-									chkMaterialNo[ii0].Checked=true;
+									chkMaterialNo[nf0].Checked=true;
 									int mt;
 									int.TryParse(sa[2], out mt);
 									// The file stores types from 1 and the combo box from 0.
-									cboMaterialType[ii0].SelectedIndex=mt-1;
+									cboMaterialType[nf0].SelectedIndex=mt-1;
 									if(mt==1 && sa.Length>4){
-										txtEpsr[ii0].Text=sa[3];
-										txtSigma[ii0].Text=sa[4];
-										if(sa.Length>5) txtMaterialComment[ii0].Text=String.Join(" ", sa, 5, sa.Length-5);
+										txtEpsr[nf0].Text=sa[3];
+										txtSigma[nf0].Text=sa[4];
+										if(sa.Length>5) txtMaterialComment[nf0].Text=String.Join(" ", sa, 5, sa.Length-5);
 									}else if(mt==2 && sa.Length>5){
-										txtEpsr[ii0].Text=sa[3];
-										txtSigma[ii0].Text=sa[4];
-										txtThick[ii0].Text=sa[5];
-										if(sa.Length>6) txtMaterialComment[ii0].Text=String.Join(" ", sa, 6, sa.Length-6);
+										txtEpsr[nf0].Text=sa[3];
+										txtSigma[nf0].Text=sa[4];
+										txtThick[nf0].Text=sa[5];
+										if(sa.Length>6) txtMaterialComment[nf0].Text=String.Join(" ", sa, 6, sa.Length-6);
 									}else if(mt==3 && sa.Length>3){
 										Match mf=reFile.Match(line.Trim());
-										txtMaterialFile[ii0].Text=mf.Groups[1].Value.Trim('"');
-										txtMaterialComment[ii0].Text=mf.Groups[2].Value;
+										txtMaterialFile[nf0].Text=mf.Groups[1].Value.Trim('"');
+										txtMaterialComment[nf0].Text=mf.Groups[2].Value;
 									}else{
 										// A type with too few fields leaves the row checked but
 										// does not advance nf0, so the next material overwrites
@@ -99,33 +98,32 @@ namespace OpenRTM
 								case "antenna":
 									if(sa.Length<4) break;
 									if(nf1>=MaxAntenna) throw new Exception("アンテナの数が最大数を超えました。[オプション]メニューで[アンテナ最大数]を大きくしてOpenRTMを再起動してください。");
-									int ii1=nf1;
-									chkAntennaNo[ii1].Checked=true;
+									chkAntennaNo[nf1].Checked=true;
 									int m;
 									int.TryParse(sa[2], out m);
-									cboAntennaType[ii1].SelectedIndex=m-1;
+									cboAntennaType[nf1].SelectedIndex=m-1;
 									if(m==1 && sa.Length>3){
 										// int.Parse, unlike the TryParse calls, throws on a bad
 										// polarization and aborts the rest of the load.
-										cboPol[ii1].SelectedIndex=int.Parse(sa[3])-1;
-										if(sa.Length>4) txtAntennaComment[ii1].Text=String.Join(" ", sa, 4, sa.Length-4);
+										cboPol[nf1].SelectedIndex=int.Parse(sa[3])-1;
+										if(sa.Length>4) txtAntennaComment[nf1].Text=String.Join(" ", sa, 4, sa.Length-4);
 									}else if(m==2 && sa.Length>6){
-										cboPol[ii1].SelectedIndex=int.Parse(sa[3])-1;
-										txtTheta[ii1].Text=sa[4];
-										txtPhi[ii1].Text=sa[5];
-										txtBw[ii1].Text=sa[6];
-										if(sa.Length>7) txtAntennaComment[ii1].Text=String.Join(" ", sa, 7, sa.Length-7);
+										cboPol[nf1].SelectedIndex=int.Parse(sa[3])-1;
+										txtTheta[nf1].Text=sa[4];
+										txtPhi[nf1].Text=sa[5];
+										txtBw[nf1].Text=sa[6];
+										if(sa.Length>7) txtAntennaComment[nf1].Text=String.Join(" ", sa, 7, sa.Length-7);
 									}else if(m==3 && sa.Length>7){
-										cboPol[ii1].SelectedIndex=int.Parse(sa[3])-1;
-										txtTheta[ii1].Text=sa[4];
-										txtPhi[ii1].Text=sa[5];
-										txtBwTheta[ii1].Text=sa[6];
-										txtBwPhi[ii1].Text=sa[7];
-										if(sa.Length>8) txtAntennaComment[ii1].Text=String.Join(" ", sa, 8, sa.Length-8);
+										cboPol[nf1].SelectedIndex=int.Parse(sa[3])-1;
+										txtTheta[nf1].Text=sa[4];
+										txtPhi[nf1].Text=sa[5];
+										txtBwTheta[nf1].Text=sa[6];
+										txtBwPhi[nf1].Text=sa[7];
+										if(sa.Length>8) txtAntennaComment[nf1].Text=String.Join(" ", sa, 8, sa.Length-8);
 									}else if(m==4 && sa.Length>3){
 										Match mf=reFile.Match(line.Trim());
-										txtAntennaFile[ii1].Text=mf.Groups[1].Value.Trim('"');
-										txtAntennaComment[ii1].Text=mf.Groups[2].Value;
+										txtAntennaFile[nf1].Text=mf.Groups[1].Value.Trim('"');
+										txtAntennaComment[nf1].Text=mf.Groups[2].Value;
 									}else{
 										break;
 									}

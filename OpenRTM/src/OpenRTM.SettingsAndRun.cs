@@ -295,8 +295,8 @@ namespace OpenRTM
                                     // Assigning a value outside the control's Minimum..Maximum
                                     // throws, which aborts the remaining lines through the catch
                                     // below.
-                                    nudAntennaView1.Value = (decimal)iTheta;
-                                    nudAntennaView2.Value = (decimal)iPhi;
+                                    nudAntennaView1.Value = iTheta;
+                                    nudAntennaView2.Value = iPhi;
                                 }
                                 break;
 
@@ -385,7 +385,6 @@ namespace OpenRTM
                 // The parameter file is written in the working directory, where ort.exe looks for
                 // its bare name and where the output files named below are found.
                 string outfile = "_tmp.ort";
-                string pathTmp = outfile;
 
                 if (sender == btnGeom3d)
                 {
@@ -394,7 +393,7 @@ namespace OpenRTM
                     // file if ort.exe fails to write a new one.
                     if (File.Exists(geomfile)) File.Delete(geomfile);
 
-                    writeFile(pathTmp, 2, 0);   // mode3D=2, mode=0
+                    writeFile(outfile, 2, 0);   // mode3D=2, mode=0
 
                     Process oProcess = Process.Start(new ProcessStartInfo { WindowStyle = ProcessWindowStyle.Minimized, FileName = "ort.exe", Arguments = outfile });
                     // Waits for ort.exe so the viewer starts only after geom.ev3 is complete. This
@@ -411,7 +410,7 @@ namespace OpenRTM
                     // The mode arguments select what ort.exe produces. (2,0) gives the 3D geometry
                     // file and (0,1) gives the ray file, which is why different output names are
                     // cleared before each run.
-                    writeFile(pathTmp, 0, 1);   // mode3D=0, mode=1
+                    writeFile(outfile, 0, 1);   // mode3D=0, mode=1
 
                     Process oProcess = Process.Start(new ProcessStartInfo { WindowStyle = ProcessWindowStyle.Minimized, FileName = "ort.exe", Arguments = outfile });
                     oProcess.WaitForExit();
@@ -430,7 +429,7 @@ namespace OpenRTM
                     }
 
                     // パラメータファイルを作成する
-                    writeFile(pathTmp, 0, 0);
+                    writeFile(outfile, 0, 0);
 
                     // 電波伝搬解析（ort.exe）を実行する
                     Process runProcess = new Process();
@@ -454,7 +453,7 @@ namespace OpenRTM
                     }
 
                     // パラメータファイルを作成する
-                    writeFile(pathTmp, 0, 0);
+                    writeFile(outfile, 0, 0);
 
                     // 解析結果を編集する（ort_post.exe）
                     Process postProcess = new Process { StartInfo = { FileName = "ort_post.exe", Arguments = outfile } };

@@ -207,14 +207,8 @@ namespace OpenRTM
                 // lines up with the text boxes and combo boxes, which are taller.
                 chkMaterialNo[i].Top = num + 2;
                 // A chained assignment gives every control in the row the same Top, which is num.
-                var height2 = btnMaterialPlot[i].Top = num;
-                var top = txtMaterialComment[i].Top = height2;
-                var top2 = txtMaterialFile[i].Top = top;
-                var top3 = btnMaterialFile[i].Top = top2;
-                var top4 = txtThick[i].Top = top3;
-                var top5 = txtSigma[i].Top = top4;
-                var top6 = txtEpsr[i].Top = top5;
-                cboMaterialType[i].Top = top6;
+                cboMaterialType[i].Top = txtEpsr[i].Top = txtSigma[i].Top = txtThick[i].Top = btnMaterialFile[i].Top
+                    = txtMaterialFile[i].Top = txtMaterialComment[i].Top = btnMaterialPlot[i].Top = num;
                 num += height;
                 chkMaterialNo[i].Width = 50;
                 cboMaterialType[i].Width = 205;
@@ -239,15 +233,12 @@ namespace OpenRTM
                 // The buttons take the combo box's height so the "->" and "plot" buttons match the
                 // row height. This works only because the combo box already exists and has its
                 // default height at this point.
-                var height3 = btnMaterialPlot[i].Height = cboMaterialType[i].Height;
-                btnMaterialFile[i].Height = height3;
+                btnMaterialFile[i].Height = btnMaterialPlot[i].Height = cboMaterialType[i].Height;
                 // DropDownList stops free typing, so SelectedIndex always matches one of the three
                 // items added below. Handlers that depend on the index keep working only while the
                 // order of the items stays the same.
                 cboMaterialType[i].DropDownStyle = ComboBoxStyle.DropDownList;
-                var textAlign = txtEpsr[i].TextAlign = HorizontalAlignment.Right;
-                txtSigma[i].TextAlign = textAlign;
-                txtThick[i].TextAlign = textAlign;
+                txtThick[i].TextAlign = txtSigma[i].TextAlign = txtEpsr[i].TextAlign = HorizontalAlignment.Right;
                 // Material rows are numbered starting at 2, so the first row of this array is
                 // shown as material 2. Antenna rows, by contrast, are numbered starting at 1.
                 chkMaterialNo[i].Text = (i + 2).ToString();
@@ -301,26 +292,13 @@ namespace OpenRTM
                 // is offset 2 pixels down, every control in the row shares one Top, and controls
                 // are separated by 5-pixel gaps.
                 chkAntennaNo[j].Top = num + 2;
-                var height2= btnAntennaPlot[j].Top = num;
-                var top = txtAntennaComment[j].Top = height2;
-                var top2 = txtAntennaFile[j].Top = top;
-                var top3 = btnAntennaFile[j].Top = top2;
-                var top4 = txtBwPhi[j].Top = top3;
-                var top5 = txtBwTheta[j].Top = top4;
-                var top6 = txtBw[j].Top = top5;
-                var top7 = txtPhi[j].Top = top6;
-                var top8 = txtTheta[j].Top = top7;
-                var top9 = cboPol[j].Top = top8;
-                cboAntennaType[j].Top = top9;
+                cboAntennaType[j].Top = cboPol[j].Top = txtTheta[j].Top = txtPhi[j].Top = txtBw[j].Top = txtBwTheta[j].Top
+                    = txtBwPhi[j].Top = btnAntennaFile[j].Top = txtAntennaFile[j].Top = txtAntennaComment[j].Top = btnAntennaPlot[j].Top = num;
                 num += height;
                 chkAntennaNo[j].Width = 50;
                 cboAntennaType[j].Width = 110;
                 cboPol[j].Width = 110;
-                var width = txtTheta[j].Width = 70;
-                var width2 = txtPhi[j].Width = width;
-                var width3 = txtBw[j].Width = width2;
-                var width4 = txtBwTheta[j].Width = width3;
-                txtBwPhi[j].Width = width4;
+                txtBwPhi[j].Width = txtBwTheta[j].Width = txtBw[j].Width = txtPhi[j].Width = txtTheta[j].Width = 70;
                 btnAntennaFile[j].Width = 40;
                 txtAntennaFile[j].Width = 120;
                 txtAntennaComment[j].Width = 120;
@@ -337,15 +315,10 @@ namespace OpenRTM
                 txtAntennaFile[j].Left = btnAntennaFile[j].Left + btnAntennaFile[j].Width + 5;
                 txtAntennaComment[j].Left = txtAntennaFile[j].Left + txtAntennaFile[j].Width + 5;
                 btnAntennaPlot[j].Left = txtAntennaComment[j].Left + txtAntennaComment[j].Width + 5;
-                var height3 = btnAntennaPlot[j].Height = cboAntennaType[j].Height;
-                btnAntennaFile[j].Height = height3;
+                btnAntennaFile[j].Height = btnAntennaPlot[j].Height = cboAntennaType[j].Height;
                 cboAntennaType[j].DropDownStyle = ComboBoxStyle.DropDownList;
                 cboPol[j].DropDownStyle = ComboBoxStyle.DropDownList;
-                var textAlign2 = txtTheta[j].TextAlign = HorizontalAlignment.Right;
-                var textAlign3 = txtPhi[j].TextAlign = textAlign2;
-                var textAlign4 = txtBw[j].TextAlign = textAlign3;
-                var textAlign5 = txtBwTheta[j].TextAlign = textAlign4;
-                txtBwPhi[j].TextAlign = textAlign5;
+                txtBwPhi[j].TextAlign = txtBwTheta[j].TextAlign = txtBw[j].TextAlign = txtPhi[j].TextAlign = txtTheta[j].TextAlign = HorizontalAlignment.Right;
                 // Antenna rows are numbered starting at 1, unlike the material rows above.
                 chkAntennaNo[j].Text = (j + 1).ToString();
                 btnAntennaFile[j].Text = "->";
