@@ -6,7 +6,7 @@ namespace OpenRTM
         /// 再初期化 - Reinitialization
         /// テキストボックスを再設定する
         /// </summary>
-        /// <param name="target">MATERIAL/GROUND=0/1, TRANSMITTER/RECEIVER=2/3</param>
+        /// <param name="target">PILLAR/POLYGON=0/1, TRANSMITTER=2, POINT/LINE/AREA RECEIVER=3/4/5</param>
         /// <param name="title">タイトル - Title</param>
         /// <param name="xypos">座標数 - Number of coordinates</param>
         /// <param name="zpos">Z数 - Number of Z</param>
